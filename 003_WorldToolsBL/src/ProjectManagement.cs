@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using WorldTools.BE;
+using WorldTools.Common;
+
+namespace WorldTools.BL
+{
+    public class ProjectManagement
+    {
+        public void SaveProject(ArmaProject project, string fileName)
+        {
+            try
+            {
+                project.ForestCoordinates = new Coordinates();
+                project.FileName = fileName;
+                
+                SerializeProject(project, project.FileName);
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in SaveProject function", ex);
+                throw;
+            }
+        }
+
+        public void SaveProject(ArmaProject project)
+        {
+            try
+            {
+                project.ForestCoordinates = new Coordinates();
+                SerializeProject(project, project.FileName);
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in SaveProject function", ex);
+                throw;
+            }
+        }
+
+        public ArmaProject LoadProject(string fileName)
+        {
+            try
+            {
+                ArmaProject project = DeserializeProject(fileName);
+
+                return project;
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in LoadProject function", ex);
+                throw;
+            }
+        }
+
+        public void SerializeProject(object pObject, string fileName)
+        {
+            try
+            {
+                Stream stream = File.Open(fileName, System.IO.FileMode.Create);
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                bFormatter.Serialize(stream, pObject);
+                stream.Close();
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in SerializeProject function", ex);
+                throw;
+            }
+        }
+
+        public ArmaProject DeserializeProject(string fileName)
+        {
+            try
+            {
+                Stream stream = File.Open(fileName, System.IO.FileMode.Open);
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                ArmaProject project = (ArmaProject)bFormatter.Deserialize(stream);
+                stream.Close();
+                return project;
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in DeserializeProject function", ex);
+                throw;
+            }
+        }
+
+        public ArmaProject LoadOldProject(String fileName)
+        {
+            try
+            {
+                StreamReader reader = File.OpenText(fileName);
+                String objectsFromFile = reader.ReadLine();
+
+                reader.Close();
+
+                ArmaProject objects = (ArmaProject)DeserializeOldProject(objectsFromFile);
+                objects.FileName =  fileName;
+                return objects;
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in LoadProject function", ex);
+                throw;
+            }
+        }
+
+        public object DeserializeOldProject(string pXmlizedString)
+        {
+            try
+            {
+                XmlSerializer xs = new XmlSerializer(typeof(WorldTools.BE.ArmaProject));
+                MemoryStream memoryStream = new MemoryStream(CommonFunctions.StringToUTF8ByteArray(pXmlizedString));
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
+                readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+                readerSettings.XmlResolver = null;
+                return xs.Deserialize(XmlReader.Create(memoryStream, readerSettings));
+            }
+            catch (Exception ex)
+            {
+                ConstantsEnums.Nlogger.ErrorException("Error in DeserializeProject function", ex);
+                throw;
+            }
+        }
+    }
+}
