@@ -119,6 +119,7 @@ namespace WorldTools.BE
         private string objectType = string.Empty;
         private Guid objectUniqueIdentifier = Guid.Empty;
         private double placedObjectSize;
+        private int placedObjectColor;
 
 
         public Coordinate(double x, double y) 
@@ -199,6 +200,16 @@ namespace WorldTools.BE
         {
             get { return placedObjectSize; }
             set { placedObjectSize = value; }
+        }
+
+        /// <summary>
+        /// ARGB of the colour the object was placed with, to draw it on the map.
+        /// </summary>
+        [DataMember()]
+        public int PlacedObjectColor
+        {
+            get { return placedObjectColor; }
+            set { placedObjectColor = value; }
         }
 
     }
