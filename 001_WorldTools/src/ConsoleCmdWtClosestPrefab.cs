@@ -27,10 +27,9 @@ namespace WorldTools
 
             var pos = SDTM.PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo).GetPosition();
             float dist = 0f;
-            // The search runs on the first chunk cluster only. The player's x and y are passed as
-            // the 2D point, so world height stands in for the second axis and z is ignored. dist
-            // is filled in by reference.
-            var result = GameManager.Instance.World.ChunkClusters[0].ChunkProvider.GetDynamicPrefabDecorator().GetClosestPOIToWorldPos(ref dist, new UnityEngine.Vector2(pos.x, pos.y), _params[0], -1);
+            // The search runs on the first chunk cluster only. The player's x and z are passed as
+            // the 2D map point. dist is filled in by reference.
+            var result = GameManager.Instance.World.ChunkClusters[0].ChunkProvider.GetDynamicPrefabDecorator().GetClosestPOIToWorldPos(ref dist, new UnityEngine.Vector2(pos.x, pos.z), _params[0], -1);
             // Prints "x,y(distance)", for example "120,-340(57.2)".
             SdtdConsole.Instance.Output(result.x + "," + result.y + "(" + dist + ")");
         }
