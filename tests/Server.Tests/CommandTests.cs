@@ -257,6 +257,17 @@ namespace Server.Tests
             Assert.Equal(0, chunk.GetStability(new Vector3i(1, 1, 1)));
         }
 
+        [Fact]
+        public void WtSelectRenameSaveClearLoadBringsThePointsBack()
+        {
+            Start();
+            Run("wtselect 1 2 3 4 5 6", "wtselect rename house", "wtselect 7 8 9 10 11 12", "wtselect save", "wtselect clear");
+            Assert.True(File.Exists(Path.Combine(saves, "WorldTools", "Selections.xml")));
+            Assert.Equal("[WorldTool Selections] Selection not Found: shed", Run("wtselect load shed").Trim());
+            Assert.Equal("[WorldTool Selections] Selection Loaded: house", Run("wtselect load house").Trim());
+            Assert.Equal(new[] { new Vector3i(1, 2, 3), new Vector3i(4, 5, 6) }, new[] { Selection.Start, Selection.End });
+        }
+
         [Theory]
         [InlineData("wtclosest", "Invalid Parameter Count")]
         [InlineData("ds x", "Invalid parameters\n")]
@@ -273,6 +284,7 @@ namespace Server.Tests
         [InlineData("wtselect 1 2 x", "wtselect: Invalid Parameter - 3")]
         [InlineData("wtselect 1 2 3 4 5 x", "wtselect: Invalid Parameter - 6")]
         [InlineData("wtselect 1 2 3 4", "wtselect: Invalid Start Position")]
+        [InlineData("wtselect load house", "[WorldTool Selections] Could not Load Selections")]
         [InlineData("wtcopy", "[WorldTool Copy] Could not Copy Selection")]
         [InlineData("wtpaste", "[WorldTool Paste] Could not Paste Selection")]
         [InlineData("wtexport hut y", "[WorldTool Export] Invalid yOffset: y")]

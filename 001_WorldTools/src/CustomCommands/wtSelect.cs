@@ -67,14 +67,36 @@ wtselect clear
             }
             else if (_params.Count == 1 && _params[0].ToLower().Equals("save"))
             {
+                SdtdConsole.Instance.Output(WorldTools.Instance.playerSelections[player].Save()
+                    ? "[WorldTool Selections] Selections Saved" : "[WorldTool Selections] Could not Save Selections");
             }
             else if (_params.Count == 2)
             {
                 if (_params[0].ToLower().Equals("load"))
-                {                    
+                {
+                    var selections = WorldTools.Instance.playerSelections[player];
+                    if (!selections.Load())
+                    {
+                        SdtdConsole.Instance.Output("[WorldTool Selections] Could not Load Selections");
+                    }
+                    else if (!selections.selections.ContainsKey(_params[1]))
+                    {
+                        SdtdConsole.Instance.Output("[WorldTool Selections] Selection not Found: " + _params[1]);
+                    }
+                    else
+                    {
+                        // Load replaces the active selection with the saved one, so it is fetched again.
+                        sel = selections.getActiveSelection();
+                        sel.Start = selections.selections[_params[1]].Start;
+                        sel.End = selections.selections[_params[1]].End;
+                        SdtdConsole.Instance.Output("[WorldTool Selections] Selection Loaded: " + _params[1]);
+                    }
                 }
                 else if (_params[0].ToLower().Equals("rename"))
-                {                    
+                {
+                    // The active selection stays "_default"; its points are kept under the new name.
+                    WorldTools.Instance.playerSelections[player].selections[_params[1]] = new Region(_params[1]) { Start = sel.Start, End = sel.End };
+                    SdtdConsole.Instance.Output("[WorldTool Selections] Selection Renamed to: " + _params[1]);
                 }
                 else
                 {
