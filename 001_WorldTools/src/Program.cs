@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using WorldTools.Common.ConstantsEnums;
+using WorldTools.Common;
 
 namespace WorldTools {
     static class Program {

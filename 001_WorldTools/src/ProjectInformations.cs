@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using WorldTools.BE;
 using WorldTools.BL;
-using WorldTools.Common.ConstantsEnums;
+using WorldTools.Common;
 
 namespace WorldTools {
     /// <summary>
