@@ -26,7 +26,9 @@ namespace Editor.Tests
     ///     - Mono's file dialog (a CommonDialog.DialogForm whose owner is the FileDialog): the next
     ///       name of Files typed in its file name box and accepted (Open/Save), Cancel when Files is
     ///       empty. The click is posted (BeginInvoke), so a message box it opens (overwrite?) is
-    ///       answered by a later tick.
+    ///       answered by a later tick;
+    ///     - any other modal form (RequestName, ProjectProperties, ...): the next action of Dialogs,
+    ///       posted, which fills it and closes it (sets DialogResult); left open while Dialogs is empty.
     ///     Dispose closes every open form and releases Shift.
     /// </summary>
     public sealed class Ui : IDisposable
@@ -34,6 +36,8 @@ namespace Editor.Tests
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<bool> Answers = new Queue<bool>();
         public readonly Queue<string> Files = new Queue<string>();
+        public readonly Queue<Action<Form>> Dialogs = new Queue<Action<Form>>();
+        private readonly HashSet<Form> answered = new HashSet<Form>();
         private readonly Timer timer = new Timer { Interval = 50 };
 
         public Ui()
@@ -47,6 +51,8 @@ namespace Editor.Tests
 
         private void Tick(object sender, EventArgs e)
         {
+            // A dialog shown again (a designer's dialog) is answered again.
+            answered.RemoveWhere(form => !form.Visible);
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 string type = form.GetType().Name;
@@ -58,17 +64,21 @@ namespace Editor.Tests
                     bool yesNo = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel;
                     form.DialogResult = yes ? (yesNo ? DialogResult.Yes : DialogResult.OK) : (yesNo ? DialogResult.No : DialogResult.Cancel);
                 }
-                else if (type == "DialogForm" && form.Visible && form.Tag == null && Field<object>(form, "owner") is FileDialog)
+                else if (type == "DialogForm" && form.Visible && Field<object>(form, "owner") is FileDialog && answered.Add(form))
                 {
                     var dialog = Field<FileDialog>(form, "owner");
                     string file = Files.Count > 0 ? Files.Dequeue() : null;
-                    form.Tag = "answered";
                     form.BeginInvoke(new Action(() =>
                     {
                         if (file != null)
                             Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
                         Call(dialog, file != null ? "OnClickOpenSaveButton" : "OnClickCancelButton", null, EventArgs.Empty);
                     }));
+                }
+                else if (form.Modal && form.Visible && type != "MessageBoxForm" && type != "DialogForm" && Dialogs.Count > 0 && answered.Add(form))
+                {
+                    Action<Form> fill = Dialogs.Dequeue();
+                    form.BeginInvoke(new Action(() => fill(form)));
                 }
             }
         }
