@@ -104,7 +104,7 @@ namespace WorldTools
                         // The type name is added to the chosen file name. For example,
                         // "out\mask.bmp" with type "trees\oak" gives "out\mask_oak.bmp", so each
                         // ticked type gets its own file.
-                        string filePath = Path.GetDirectoryName(saveFileDialog.FileName) + "\\" + Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + "_" + objectName + Path.GetExtension(saveFileDialog.FileName);
+                        string filePath = Path.GetDirectoryName(saveFileDialog.FileName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + "_" + objectName + Path.GetExtension(saveFileDialog.FileName);
                         // Any existing file is removed before saving over it.
                         if (File.Exists(filePath))
                         {
