@@ -65,14 +65,22 @@ namespace WorldTools
         private Form OpenChild(string name, Func<Form> create)
         {
             Form child = GetInstanceByName(name);
-            if (child == null)
+            try
             {
-                child = create();
-                child.Name = name;
-                child.MdiParent = this;
+                if (child == null)
+                {
+                    child = create();
+                    child.Name = name;
+                    child.MdiParent = this;
+                }
+                child.Show();
+                child.Activate();
             }
-            child.Show();
-            child.Activate();
+            catch (Exception ex)
+            {
+                MessageBox.Show("Unable to open the window\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ConstantsEnums.Nlogger.ErrorException("Error while opening " + name, ex);
+            }
             return child;
         }
 
