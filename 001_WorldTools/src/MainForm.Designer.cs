@@ -20,6 +20,16 @@ namespace WorldTools
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// A menu item with its name, text and click handler.
+        /// </summary>
+        private static System.Windows.Forms.ToolStripMenuItem MenuItem(string name, string text, System.EventHandler click)
+        {
+            var item = new System.Windows.Forms.ToolStripMenuItem(text, null, click);
+            item.Name = name;
+            return item;
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -29,23 +39,23 @@ namespace WorldTools
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.newProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openOldProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveProjectAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.objectsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.objectLibraryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.importObjectsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportObjectsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportPlacedObjectsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.directionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.forestGeneratorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.scriptEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.importMissionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = MenuItem("fileToolStripMenuItem", "&File", null);
+            this.newProjectToolStripMenuItem = MenuItem("newProjectToolStripMenuItem", "&New project...", this.newProjectToolStripMenuItem_Click);
+            this.openProjectToolStripMenuItem = MenuItem("openProjectToolStripMenuItem", "&Open project...", this.openProjectToolStripMenuItem_Click);
+            this.openOldProjectToolStripMenuItem = MenuItem("openOldProjectToolStripMenuItem", "Open old project (&XML)...", this.openOldProjectToolStripMenuItem_Click);
+            this.saveProjectToolStripMenuItem = MenuItem("saveProjectToolStripMenuItem", "&Save project", this.saveProjectToolStripMenuItem_Click);
+            this.saveProjectAsToolStripMenuItem = MenuItem("saveProjectAsToolStripMenuItem", "Save project &as...", this.saveProjectAsToolStripMenuItem_Click);
+            this.exitToolStripMenuItem = MenuItem("exitToolStripMenuItem", "E&xit", this.exitToolStripMenuItem_Click);
+            this.objectsToolStripMenuItem = MenuItem("objectsToolStripMenuItem", "&Objects", null);
+            this.objectLibraryToolStripMenuItem = MenuItem("objectLibraryToolStripMenuItem", "Object &library", this.objectLibraryToolStripMenuItem_Click);
+            this.importObjectsToolStripMenuItem = MenuItem("importObjectsToolStripMenuItem", "&Import object list...", this.importObjectsToolStripMenuItem_Click);
+            this.exportObjectsToolStripMenuItem = MenuItem("exportObjectsToolStripMenuItem", "&Export object list...", this.exportObjectsToolStripMenuItem_Click);
+            this.exportPlacedObjectsToolStripMenuItem = MenuItem("exportPlacedObjectsToolStripMenuItem", "Export &placed objects...", this.exportPlacedObjectsToolStripMenuItem_Click);
+            this.toolsToolStripMenuItem = MenuItem("toolsToolStripMenuItem", "&Windows", null);
+            this.directionsToolStripMenuItem = MenuItem("directionsToolStripMenuItem", "&Directions (placement)", this.directionsToolStripMenuItem_Click);
+            this.forestGeneratorToolStripMenuItem = MenuItem("forestGeneratorToolStripMenuItem", "&Forest generator", this.forestGeneratorToolStripMenuItem_Click);
+            this.scriptEditorToolStripMenuItem = MenuItem("scriptEditorToolStripMenuItem", "&Script editor", this.scriptEditorToolStripMenuItem_Click);
+            this.importMissionToolStripMenuItem = MenuItem("importMissionToolStripMenuItem", "&Import mission file", this.importMissionToolStripMenuItem_Click);
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusCoordinate = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusProgram = new System.Windows.Forms.ToolStripStatusLabel();
@@ -64,202 +74,51 @@ namespace WorldTools
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem,
-            this.objectsToolStripMenuItem,
-            this.toolsToolStripMenuItem});
-            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.fileToolStripMenuItem, this.objectsToolStripMenuItem, this.toolsToolStripMenuItem});
             this.menuStrip1.MdiWindowListItem = this.toolsToolStripMenuItem;
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
-            this.menuStrip1.TabIndex = 0;
-            // 
-            // fileToolStripMenuItem
-            // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.newProjectToolStripMenuItem,
-            this.openProjectToolStripMenuItem,
-            this.openOldProjectToolStripMenuItem,
-            this.saveProjectToolStripMenuItem,
-            this.saveProjectAsToolStripMenuItem,
-            this.exitToolStripMenuItem});
-            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.Text = "&File";
-            // 
-            // newProjectToolStripMenuItem
-            // 
-            this.newProjectToolStripMenuItem.Name = "newProjectToolStripMenuItem";
-            this.newProjectToolStripMenuItem.Text = "&New project...";
-            this.newProjectToolStripMenuItem.Click += new System.EventHandler(this.newProjectToolStripMenuItem_Click);
-            // 
-            // openProjectToolStripMenuItem
-            // 
-            this.openProjectToolStripMenuItem.Name = "openProjectToolStripMenuItem";
-            this.openProjectToolStripMenuItem.Text = "&Open project...";
-            this.openProjectToolStripMenuItem.Click += new System.EventHandler(this.openProjectToolStripMenuItem_Click);
-            // 
-            // openOldProjectToolStripMenuItem
-            // 
-            this.openOldProjectToolStripMenuItem.Name = "openOldProjectToolStripMenuItem";
-            this.openOldProjectToolStripMenuItem.Text = "Open old project (&XML)...";
-            this.openOldProjectToolStripMenuItem.Click += new System.EventHandler(this.openOldProjectToolStripMenuItem_Click);
-            // 
-            // saveProjectToolStripMenuItem
-            // 
-            this.saveProjectToolStripMenuItem.Name = "saveProjectToolStripMenuItem";
-            this.saveProjectToolStripMenuItem.Text = "&Save project";
-            this.saveProjectToolStripMenuItem.Click += new System.EventHandler(this.saveProjectToolStripMenuItem_Click);
-            // 
-            // saveProjectAsToolStripMenuItem
-            // 
-            this.saveProjectAsToolStripMenuItem.Name = "saveProjectAsToolStripMenuItem";
-            this.saveProjectAsToolStripMenuItem.Text = "Save project &as...";
-            this.saveProjectAsToolStripMenuItem.Click += new System.EventHandler(this.saveProjectAsToolStripMenuItem_Click);
-            // 
-            // exitToolStripMenuItem
-            // 
-            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Text = "E&xit";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
-            // 
-            // objectsToolStripMenuItem
-            // 
+            this.newProjectToolStripMenuItem, this.openProjectToolStripMenuItem, this.openOldProjectToolStripMenuItem, this.saveProjectToolStripMenuItem, this.saveProjectAsToolStripMenuItem, this.exitToolStripMenuItem});
             this.objectsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.objectLibraryToolStripMenuItem,
-            this.importObjectsToolStripMenuItem,
-            this.exportObjectsToolStripMenuItem,
-            this.exportPlacedObjectsToolStripMenuItem});
-            this.objectsToolStripMenuItem.Name = "objectsToolStripMenuItem";
-            this.objectsToolStripMenuItem.Text = "&Objects";
-            // 
-            // objectLibraryToolStripMenuItem
-            // 
-            this.objectLibraryToolStripMenuItem.Name = "objectLibraryToolStripMenuItem";
-            this.objectLibraryToolStripMenuItem.Text = "Object &library";
-            this.objectLibraryToolStripMenuItem.Click += new System.EventHandler(this.objectLibraryToolStripMenuItem_Click);
-            // 
-            // importObjectsToolStripMenuItem
-            // 
-            this.importObjectsToolStripMenuItem.Name = "importObjectsToolStripMenuItem";
-            this.importObjectsToolStripMenuItem.Text = "&Import object list...";
-            this.importObjectsToolStripMenuItem.Click += new System.EventHandler(this.importObjectsToolStripMenuItem_Click);
-            // 
-            // exportObjectsToolStripMenuItem
-            // 
-            this.exportObjectsToolStripMenuItem.Name = "exportObjectsToolStripMenuItem";
-            this.exportObjectsToolStripMenuItem.Text = "&Export object list...";
-            this.exportObjectsToolStripMenuItem.Click += new System.EventHandler(this.exportObjectsToolStripMenuItem_Click);
-            // 
-            // exportPlacedObjectsToolStripMenuItem
-            // 
-            this.exportPlacedObjectsToolStripMenuItem.Name = "exportPlacedObjectsToolStripMenuItem";
-            this.exportPlacedObjectsToolStripMenuItem.Text = "Export &placed objects...";
-            this.exportPlacedObjectsToolStripMenuItem.Click += new System.EventHandler(this.exportPlacedObjectsToolStripMenuItem_Click);
-            // 
-            // toolsToolStripMenuItem
-            // 
+            this.objectLibraryToolStripMenuItem, this.importObjectsToolStripMenuItem, this.exportObjectsToolStripMenuItem, this.exportPlacedObjectsToolStripMenuItem});
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.directionsToolStripMenuItem,
-            this.forestGeneratorToolStripMenuItem,
-            this.scriptEditorToolStripMenuItem,
-            this.importMissionToolStripMenuItem});
-            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-            this.toolsToolStripMenuItem.Text = "&Windows";
-            // 
-            // directionsToolStripMenuItem
-            // 
-            this.directionsToolStripMenuItem.Name = "directionsToolStripMenuItem";
-            this.directionsToolStripMenuItem.Text = "&Directions (placement)";
-            this.directionsToolStripMenuItem.Click += new System.EventHandler(this.directionsToolStripMenuItem_Click);
-            // 
-            // forestGeneratorToolStripMenuItem
-            // 
-            this.forestGeneratorToolStripMenuItem.Name = "forestGeneratorToolStripMenuItem";
-            this.forestGeneratorToolStripMenuItem.Text = "&Forest generator";
-            this.forestGeneratorToolStripMenuItem.Click += new System.EventHandler(this.forestGeneratorToolStripMenuItem_Click);
-            // 
-            // scriptEditorToolStripMenuItem
-            // 
-            this.scriptEditorToolStripMenuItem.Name = "scriptEditorToolStripMenuItem";
-            this.scriptEditorToolStripMenuItem.Text = "&Script editor";
-            this.scriptEditorToolStripMenuItem.Click += new System.EventHandler(this.scriptEditorToolStripMenuItem_Click);
-            // 
-            // importMissionToolStripMenuItem
-            // 
-            this.importMissionToolStripMenuItem.Name = "importMissionToolStripMenuItem";
-            this.importMissionToolStripMenuItem.Text = "&Import mission file";
-            this.importMissionToolStripMenuItem.Click += new System.EventHandler(this.importMissionToolStripMenuItem_Click);
+            this.directionsToolStripMenuItem, this.forestGeneratorToolStripMenuItem, this.scriptEditorToolStripMenuItem, this.importMissionToolStripMenuItem});
             // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripStatusCoordinate,
-            this.toolStripStatusProgram});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 746);
+            this.toolStripStatusCoordinate, this.toolStripStatusProgram});
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Size = new System.Drawing.Size(1024, 22);
-            this.statusStrip1.TabIndex = 1;
-            // 
-            // toolStripStatusCoordinate
-            // 
             this.toolStripStatusCoordinate.Name = "toolStripStatusCoordinate";
-            this.toolStripStatusCoordinate.Size = new System.Drawing.Size(200, 17);
             this.toolStripStatusCoordinate.Text = "X: 0  Y: 0";
-            // 
-            // toolStripStatusProgram
-            // 
             this.toolStripStatusProgram.Name = "toolStripStatusProgram";
-            this.toolStripStatusProgram.Size = new System.Drawing.Size(200, 17);
             this.toolStripStatusProgram.Text = "Ready";
             // 
-            // panelRight
+            // panelRight: the map above the list of placed objects
             // 
             this.panelRight.Controls.Add(this.panelMap);
             this.panelRight.Controls.Add(this.listBoxObjects);
             this.panelRight.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panelRight.Location = new System.Drawing.Point(524, 24);
             this.panelRight.Name = "panelRight";
             this.panelRight.Size = new System.Drawing.Size(500, 722);
-            this.panelRight.TabIndex = 2;
-            // 
-            // panelMap
-            // 
             this.panelMap.AutoScroll = true;
             this.panelMap.BackColor = System.Drawing.Color.DimGray;
             this.panelMap.Controls.Add(this.pictureBoxMap);
             this.panelMap.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelMap.Location = new System.Drawing.Point(0, 0);
             this.panelMap.Name = "panelMap";
-            this.panelMap.Size = new System.Drawing.Size(500, 562);
-            this.panelMap.TabIndex = 0;
-            // 
-            // pictureBoxMap
-            // 
             this.pictureBoxMap.Cursor = System.Windows.Forms.Cursors.Cross;
             this.pictureBoxMap.Location = new System.Drawing.Point(0, 0);
             this.pictureBoxMap.Name = "pictureBoxMap";
             this.pictureBoxMap.Size = new System.Drawing.Size(0, 0);
-            this.pictureBoxMap.TabIndex = 0;
             this.pictureBoxMap.TabStop = false;
             this.pictureBoxMap.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBoxMap_Paint);
             this.pictureBoxMap.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBoxMap_MouseClick);
-            // 
-            // listBoxObjects
-            // 
             this.listBoxObjects.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.listBoxObjects.HorizontalScrollbar = true;
-            this.listBoxObjects.Location = new System.Drawing.Point(0, 562);
             this.listBoxObjects.Name = "listBoxObjects";
             this.listBoxObjects.Size = new System.Drawing.Size(500, 160);
-            this.listBoxObjects.TabIndex = 1;
-            // 
-            // splitter1
-            // 
             this.splitter1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.splitter1.Location = new System.Drawing.Point(521, 24);
             this.splitter1.Name = "splitter1";
-            this.splitter1.Size = new System.Drawing.Size(3, 722);
-            this.splitter1.TabIndex = 3;
-            this.splitter1.TabStop = false;
             // 
             // MainForm
             // 
