@@ -202,6 +202,11 @@ namespace Editor.Tests
                 var map = new Bitmap(100, 100);
                 Ui.Field<PictureBox>(main, "pictureBoxMap").DrawToBitmap(map, new Rectangle(0, 0, 100, 100));
                 Assert.Equal(Color.Red.ToArgb(), map.GetPixel(50, 20).ToArgb());
+
+                // The placed objects are exported through the summary form.
+                main.OpenObjectSummary(new Coordinates());
+                Menu(main, "exportPlacedObjectsToolStripMenuItem");
+                Assert.Equal(new[] { "wall: 2", "gate: 1" }, Ui.Field<ListBox>(main.GetInstanceByName("Summary"), "listBoxResults").Items.Cast<string>());
             }
         }
 
