@@ -575,8 +575,11 @@ namespace WorldTools
             try
             {
                 // The file is opened through its shell association, and any failure to start it is
-                // ignored.
-                System.Diagnostics.Process.Start(ConstantsEnums.WorldToolsFolder + "ImportObjectsAbsHeight.vis");
+                // ignored. Mono does not follow the association (it throws), so there xdg-open opens it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + ConstantsEnums.WorldToolsFolder + "ImportObjectsAbsHeight.vis\"");
+                else
+                    System.Diagnostics.Process.Start(ConstantsEnums.WorldToolsFolder + "ImportObjectsAbsHeight.vis");
 
             }
             catch (Exception)
