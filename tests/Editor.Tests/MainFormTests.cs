@@ -61,10 +61,6 @@ namespace Editor.Tests
         [Fact]
         public void EveryChildFormOpensOnce()
         {
-            // The script syntax file ships with the program (another issue); the editor reads it.
-            string syntax = ConstantsEnums.WorldToolsFolder + ConstantsEnums.WorldToolsScriptSyntax;
-            if (!File.Exists(syntax))
-                File.WriteAllText(syntax, "InsertObject\nInsertObjectAbs\n");
             using (var ui = new Ui())
             {
                 MainForm main = Start();
