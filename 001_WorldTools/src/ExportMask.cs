@@ -33,14 +33,7 @@ namespace WorldTools
                     {
                         // There is one summary per distinct ObjectType; the first coordinate of a
                         // type creates it.
-                        ObjectSummary objectSummary = this.objectSummaries.GetByObjectDefinition(current.ObjectType);
-                        if (objectSummary == null)
-                        {
-                            objectSummary = new ObjectSummary();
-                            objectSummary.ObjectType = current.ObjectType;
-                            this.objectSummaries.Add(objectSummary);
-                        }
-                        objectSummary.SummaryCoordinates.Add(current);
+                        this.objectSummaries.AddCoordinate(current);
                     }
 
                     // The items are ObjectType strings, and ExportImage casts the checked items

@@ -22,16 +22,7 @@ namespace WorldTools
             // One summary per distinct ObjectType, as the mask export groups them.
             var summaries = new ObjectSummaries();
             foreach (Coordinate coordinate in this.coordinates)
-            {
-                ObjectSummary summary = summaries.GetByObjectDefinition(coordinate.ObjectType);
-                if (summary == null)
-                {
-                    summary = new ObjectSummary();
-                    summary.ObjectType = coordinate.ObjectType;
-                    summaries.Add(summary);
-                }
-                summary.SummaryCoordinates.Add(coordinate);
-            }
+                summaries.AddCoordinate(coordinate);
 
             foreach (ObjectSummary summary in summaries)
                 listBoxResults.Items.Add(summary.ObjectType + ": " + summary.SummaryCoordinates.Count);

@@ -24,6 +24,22 @@ namespace WorldTools.BE
             return null;
         }
 
+        /// <summary>
+        /// Adds the coordinate to the summary of its ObjectType; the first coordinate of a type
+        /// creates that summary.
+        /// </summary>
+        public void AddCoordinate(Coordinate coordinate)
+        {
+            ObjectSummary summary = GetByObjectDefinition(coordinate.ObjectType);
+            if (summary == null)
+            {
+                summary = new ObjectSummary();
+                summary.ObjectType = coordinate.ObjectType;
+                Add(summary);
+            }
+            summary.SummaryCoordinates.Add(coordinate);
+        }
+
         
     }
 }
