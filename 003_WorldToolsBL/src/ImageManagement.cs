@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Runtime.InteropServices;
 using WorldTools.BE;
 using WorldTools.Common;
 
@@ -42,12 +41,7 @@ namespace WorldTools.BL
             {
                 Dictionary<int, ForestDefinition> byColor = new Dictionary<int, ForestDefinition>();
                 ForestDefinitions definitions = new ForestDefinitions();
-                BitmapData data = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-                int[] pixels = new int[image.Width * image.Height];
-                Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
-                image.UnlockBits(data);
-
-                foreach (int argb in pixels)
+                foreach (int argb in DrawingFunctions.GetPixels(image))
                 {
                     ForestDefinition definition;
                     if (!byColor.TryGetValue(argb, out definition))

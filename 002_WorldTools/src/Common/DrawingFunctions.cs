@@ -12,6 +12,14 @@ namespace WorldTools.Common
         /// </summary>
         public static int ColorCount(Bitmap image)
         {
+            return new HashSet<int>(GetPixels(image)).Count;
+        }
+
+        /// <summary>
+        /// The ARGB values of the image's pixels, row by row.
+        /// </summary>
+        public static int[] GetPixels(Bitmap image)
+        {
             Rectangle area = new Rectangle(0, 0, image.Width, image.Height);
             BitmapData data = image.LockBits(area, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             try
@@ -19,7 +27,7 @@ namespace WorldTools.Common
                 int[] pixels = new int[image.Width * image.Height];
                 // Format32bppArgb rows are exactly Width * 4 bytes, so one copy reads every row.
                 Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
-                return new HashSet<int>(pixels).Count;
+                return pixels;
             }
             finally
             {
