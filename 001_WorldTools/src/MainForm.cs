@@ -62,7 +62,7 @@ namespace WorldTools
         /// <summary>
         /// Opens the child with that name once: a second call shows the open one.
         /// </summary>
-        private Form OpenChild(string name, Func<Form> create)
+        internal Form OpenChild(string name, Func<Form> create)
         {
             Form child = GetInstanceByName(name);
             try
@@ -86,31 +86,22 @@ namespace WorldTools
 
         public void OpenObjectSummary(Coordinates coordinates)
         {
-            var summary = new SummaryForm(coordinates);
-            summary.MdiParent = this;
-            summary.Show();
+            OpenChild("Summary", () => new SummaryForm(coordinates));
         }
 
         public void OpenForestSimulation(ObjectSummaries summaries)
         {
-            var simulation = new ForestSimulation(summaries);
-            simulation.MdiParent = this;
-            simulation.Show();
+            OpenChild("ForestSimulation", () => new ForestSimulation(summaries));
         }
 
         public void OpenMaskForm()
         {
-            var mask = new ExportMask();
-            mask.Name = "Mask";
-            mask.MdiParent = this;
-            mask.Show();
+            OpenChild("Mask", () => new ExportMask());
         }
 
         public void OpenRemapForm()
         {
-            var remap = new RemapObjects();
-            remap.MdiParent = this;
-            remap.Show();
+            OpenChild("RemapObjects", () => new RemapObjects());
         }
 
         private void objectLibraryToolStripMenuItem_Click(object sender, EventArgs e)

@@ -31,28 +31,12 @@ namespace WorldTools
 
         private void BTAdd_Click(object sender, EventArgs e)
         {
-            try
+            ((MainForm)MdiParent).OpenChild("AddObject", () =>
             {
-                var mdiParent = (MainForm)MdiParent;
-                var frm = mdiParent.GetInstanceByName("AddObject");
-
-                if (frm == null)
-                {
-                    var add = new ManageObject(template, Name);
-                    add.RefreshForestTemplateEvent += LoadList;
-                    add.MdiParent = mdiParent;
-                    add.Name = "AddObject";
-                    add.Show();
-                }
-                else
-                {
-                    frm.Focus();
-                }
-            }
-            catch (Exception ex)
-            {
-                ConstantsEnums.Nlogger.ErrorException("Remap add object error", ex);
-            }
+                var add = new ManageObject(template, Name);
+                add.RefreshForestTemplateEvent += LoadList;
+                return add;
+            });
         }
 
         private void BTRemap_Click(object sender, EventArgs e)
