@@ -20,6 +20,10 @@ namespace WorldTools
         private readonly ProjectManagement projectManagement = new ProjectManagement();
         private readonly ObjectsManagement objectsManagement = new ObjectsManagement();
 
+        // The map as drawn: a 32-bit copy, made when the project is shown, since Mono draws
+        // nothing of a 24-bit bitmap (an old project's BMP) onto the window.
+        private Bitmap mapImage;
+
         public MainForm()
         {
             InitializeComponent();
@@ -196,6 +200,7 @@ namespace WorldTools
                 ProjectInformations.Project = load(openFile.FileName);
                 ProjectInformations.LoadedObjects = ProjectInformations.Project.ArmaObjects;
                 ShowProject();
+                ReopenObjectForm();
             }
             catch (Exception ex)
             {
@@ -267,19 +272,25 @@ namespace WorldTools
                     "Import objects", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                 ProjectInformations.LoadedObjects = objectsManagement.ImportTemplate(imported, ProjectInformations.LoadedObjects, overwrite);
                 ProjectInformations.Project.ArmaObjects = ProjectInformations.LoadedObjects;
-
-                // An open library window is opened again, to list the new objects.
-                Form objectForm = GetInstanceByName("ObjectForm");
-                if (objectForm != null)
-                {
-                    objectForm.Close();
-                    objectLibraryToolStripMenuItem_Click(sender, e);
-                }
+                ReopenObjectForm();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Unable to import the objects\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ConstantsEnums.Nlogger.ErrorException("Error while importing the objects", ex);
+            }
+        }
+
+        /// <summary>
+        /// An open library window is opened again, to list the objects of the library in use.
+        /// </summary>
+        private void ReopenObjectForm()
+        {
+            Form objectForm = GetInstanceByName("ObjectForm");
+            if (objectForm != null)
+            {
+                objectForm.Close();
+                objectLibraryToolStripMenuItem_Click(this, EventArgs.Empty);
             }
         }
 
@@ -330,6 +341,8 @@ namespace WorldTools
         private void ShowProject()
         {
             ShowTitle();
+            Bitmap image = ProjectInformations.Project.ProjectImage.SatImage;
+            mapImage = image == null ? null : new Bitmap(image);
             RepaintMap();
             RefreshPlacedObjects();
             ShowActualCoordinate(ProjectInformations.Project.FenceActualCoordinate.X, ProjectInformations.Project.FenceActualCoordinate.Y);
@@ -384,9 +397,9 @@ namespace WorldTools
         private void pictureBoxMap_Paint(object sender, PaintEventArgs e)
         {
             WorldImage image = ProjectInformations.Project.ProjectImage;
-            if (image.SatImage == null || !ProjectInformations.Project.ValidProject)
+            if (mapImage == null || !ProjectInformations.Project.ValidProject)
                 return;
-            e.Graphics.DrawImage(image.SatImage, 0, 0, image.SatImage.Width, image.SatImage.Height);
+            e.Graphics.DrawImage(mapImage, 0, 0, mapImage.Width, mapImage.Height);
             SizeF scale = MapScale(image);
 
             foreach (Coordinate coordinate in ProjectInformations.Project.FenceCoordinates)

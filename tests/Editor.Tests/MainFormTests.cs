@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WorldTools;
 using WorldTools.BE;
@@ -58,6 +60,24 @@ namespace Editor.Tests
             ProjectInformations.Project = project;
         }
 
+        /// <summary>
+        ///     The colour the window shows at the control's top left corner, once drawn.
+        /// </summary>
+        private static Color Screen(Control control)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Thread.Sleep(20);
+                Application.DoEvents();
+            }
+            using (var shot = new Bitmap(1, 1))
+            {
+                using (Graphics graphics = Graphics.FromImage(shot))
+                    graphics.CopyFromScreen(control.PointToScreen(new Point(5, 5)), Point.Empty, shot.Size);
+                return shot.GetPixel(0, 0);
+            }
+        }
+
         [Fact]
         public void EveryChildFormOpensOnce()
         {
@@ -88,8 +108,14 @@ namespace Editor.Tests
             string image = Temp("map.bmp"), saved = Temp("project.wtp"), old = Temp("old.xml");
             new Bitmap(200, 100).Save(image);
             File.Delete(saved);
-            File.WriteAllText(old, "<?xml version=\"1.0\"?><ArmaProject><ProjectImage><WorldSize>5000</WorldSize></ProjectImage>" +
-                "<ArmaObjects><ArmaObject><Description>Old wall</Description></ArmaObject></ArmaObjects></ArmaProject>\n");
+            // The old project's map: a red 24-bit BMP.
+            var map = new Bitmap(200, 100, PixelFormat.Format24bppRgb);
+            using (Graphics graphics = Graphics.FromImage(map))
+                graphics.Clear(Color.Red);
+            var bmp = new MemoryStream();
+            map.Save(bmp, ImageFormat.Bmp);
+            File.WriteAllText(old, "<?xml version=\"1.0\"?><ArmaProject><ValidProject>true</ValidProject><ProjectImage><WorldSize>5000</WorldSize>" +
+                "<FullImageByteArray>" + Convert.ToBase64String(bmp.ToArray()) + "</FullImageByteArray></ProjectImage><ArmaObjects><ArmaObject><Description>Old wall</Description></ArmaObject></ArmaObjects></ArmaProject>\n");
             using (var ui = new Ui())
             {
                 MainForm main = Start();
@@ -108,10 +134,13 @@ namespace Editor.Tests
                 ui.Files.Enqueue(saved);
                 Menu(main, "saveProjectToolStripMenuItem");
                 Assert.True(File.Exists(saved));
+                Menu(main, "objectLibraryToolStripMenuItem");
                 ui.Files.Enqueue(old);
                 Menu(main, "openOldProjectToolStripMenuItem");
                 Assert.Equal(5000, ProjectInformations.Project.ProjectImage.WorldSize);
                 Assert.Equal("Old wall", ProjectInformations.LoadedObjects.Single().Description);
+                Assert.Equal(new[] { "Old wall" }, Ui.Field<ListBox>(main.GetInstanceByName("ObjectForm"), "ListBoxObjects").Items.Cast<object>().Select(item => item.ToString()));
+                Assert.Equal(Color.Red.ToArgb(), Screen(Ui.Field<PictureBox>(main, "pictureBoxMap")).ToArgb());
 
                 ui.Files.Enqueue(saved);
                 Menu(main, "openProjectToolStripMenuItem");
