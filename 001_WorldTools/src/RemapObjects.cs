@@ -31,7 +31,7 @@ namespace WorldTools
 
         private void BTAdd_Click(object sender, EventArgs e)
         {
-            ((MainForm)MdiParent).OpenChild("AddObject", () =>
+            ((MainForm)MdiParent).OpenChild("RemapAddObject", () =>
             {
                 var add = new ManageObject(template, Name);
                 add.RefreshForestTemplateEvent += LoadList;

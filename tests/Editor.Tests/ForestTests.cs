@@ -150,9 +150,12 @@ namespace Editor.Tests
                 WithObjects(ui);
                 Ui.Call(forest, "BTGenerate_Click", null, EventArgs.Empty);
                 Ui.Call(forest, "BtRemap_Click", null, EventArgs.Empty);
+                // The forest's own add-object window stays open, tied to the red colour.
+                Select(Color.Red);
+                Ui.Call(forest, "MnuAddClick", null, EventArgs.Empty);
                 var remap = main.GetInstanceByName("RemapObjects");
                 Ui.Call(remap, "BTAdd_Click", null, EventArgs.Empty);
-                var add = main.GetInstanceByName("AddObject");
+                var add = main.GetInstanceByName("RemapAddObject");
                 Ui.Field<ListBox>(add, "ListBoxObjects").SelectedIndex = 0;  // "oak", "pine", "rock" sorted
                 Ui.Call(add, "BTAdd_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "oak [100%]" }, Ui.Field<ListBox>(remap, "ListBoxTemplate").Items.Cast<string>());
