@@ -20,6 +20,14 @@ namespace CodeEditor
         private static readonly Regex Comments = new Regex("//.*");
 
         /// <summary>
+        ///     A code editor does not wrap its lines (a wrapped line would be saved as two).
+        /// </summary>
+        public FlickerFreeRichEditTextBox()
+        {
+            WordWrap = false;
+        }
+
+        /// <summary>
         ///     Reads the words to colour from a plain text file: one word a line (blank lines are
         ///     skipped; the match is whole words, case-sensitive).
         /// </summary>

@@ -140,6 +140,7 @@ namespace Editor.Tests
                 RichTextBox box;
                 Form editor = Editor(out box);
                 Add(editor, Gate, "radioButtonAbsolute", 45);
+                box.Text += "\n// " + string.Join(" ", Enumerable.Repeat("a description wider than the editor", 10));
                 string script = Text(box);
                 ui.Files.Enqueue(file);
                 Click(editor, "BTTemplateSave");
@@ -152,6 +153,8 @@ namespace Editor.Tests
                 Assert.Equal(script, Text(box));
                 Assert.Equal(file, Ui.Field<TextBox>(editor, "TBFileName").Text);
                 Assert.True(Ui.Field<Button>(editor, "BTVerify").Visible);
+                Click(editor, "BTVerify");
+                Assert.True(Ui.Field<Button>(editor, "BTSendToDir").Enabled);
                 Assert.Empty(ui.Messages);
             }
         }
