@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 using WorldTools.BE;
@@ -58,10 +60,12 @@ namespace WorldTools.BL
         {
             try
             {
-                Stream stream = File.Open(fileName, System.IO.FileMode.Create);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                bFormatter.Serialize(stream, pObject);
-                stream.Close();
+                using (Stream stream = File.Open(fileName, System.IO.FileMode.Create))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bFormatter.Serialize(stream, pObject);
+                    stream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -74,11 +78,14 @@ namespace WorldTools.BL
         {
             try
             {
-                Stream stream = File.Open(fileName, System.IO.FileMode.Open);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                ArmaProject project = (ArmaProject)bFormatter.Deserialize(stream);
-                stream.Close();
-                return project;
+                using (Stream stream = File.Open(fileName, System.IO.FileMode.Open))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bFormatter.Binder = new ProjectBinder();
+                    ArmaProject project = (ArmaProject)bFormatter.Deserialize(stream);
+                    stream.Close();
+                    return project;
+                }
             }
             catch (Exception ex)
             {
@@ -122,6 +129,25 @@ namespace WorldTools.BL
             {
                 ConstantsEnums.Nlogger.ErrorException("Error in DeserializeProject function", ex);
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Lets a project file make only the types that a project holds: the entities of
+        /// WorldTools.BE and the bitmaps, colours, sizes and identifiers in them.
+        /// </summary>
+        private class ProjectBinder : SerializationBinder
+        {
+            private static readonly Type[] allowedTypes = { typeof(Bitmap), typeof(Color), typeof(Size), typeof(Guid) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || (type.Assembly != typeof(ArmaProject).Assembly && Array.IndexOf(allowedTypes, type) < 0))
+                {
+                    throw new SerializationException("A project cannot hold " + typeName);
+                }
+                return type;
             }
         }
     }
