@@ -115,7 +115,7 @@ namespace WorldTools.BL
             catch (Exception ex)
             {
                 ConstantsEnums.Nlogger.ErrorException("Error in SerializeTranslatedObjects function", ex);
-                return null;
+                throw;
             }
         }
 

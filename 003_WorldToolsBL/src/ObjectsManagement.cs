@@ -144,7 +144,7 @@ namespace WorldTools.BL
             catch (Exception ex)
             {
                 ConstantsEnums.Nlogger.ErrorException("Error in SerializeArmaObjects function", ex);
-                return null;
+                throw;
             }
         }
 
