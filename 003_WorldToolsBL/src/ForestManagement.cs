@@ -145,7 +145,7 @@ namespace WorldTools.BL
             {
                 Random rnd = new Random(DateTime.Now.Millisecond + DateTime.Now.Minute + DateTime.Now.Hour + DateTime.Now.Second + DateTime.Now.Day + DateTime.Now.Month);
  
-                Bitmap image = new Bitmap(forestImage.SatImage);
+                using Bitmap image = new Bitmap(forestImage.SatImage);
                 BitmapData BD = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
                 List<Color> removedColorDefinitions = new List<Color>();
