@@ -77,8 +77,7 @@ namespace WorldTools.BE
                         {
                             // Redraws onto a 32bpp RGB bitmap so BMP encoding accepts it. The
                             // alpha channel is lost.
-                            Bitmap workBitmap = new Bitmap(this.satImage.Width, this.satImage.Height, PixelFormat.Format32bppRgb);
-
+                            using (Bitmap workBitmap = new Bitmap(this.satImage.Width, this.satImage.Height, PixelFormat.Format32bppRgb))
                             using (Graphics g = Graphics.FromImage(workBitmap))
                             {
                                 g.DrawImage(this.satImage, 0, 0, this.satImage.Width, this.satImage.Height);
@@ -121,8 +120,8 @@ namespace WorldTools.BE
         [DataMember()]
         public Size SatImageSize
         {
-            // Returns 0x0 when no image is loaded. With no setter, deserialization leaves it
-            // computed from the image.
+            // Returns 0x0 when no image is loaded. The setter ignores the value, so deserialization
+            // leaves it computed from the image.
             get
             {
                 if (this.satImage != null)
@@ -131,7 +130,7 @@ namespace WorldTools.BE
                 }
                 return new Size(0, 0);
             }
-            
+            set { }
         }
 
         /// <summary>
