@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading.Tasks;
 using WorldTools.BE;
 using WorldTools.BL;
@@ -46,6 +48,25 @@ namespace Library.Tests
             Assert.Equal(wall.ItemColor.ToArgb(), loaded[0].ItemColor.ToArgb());
             Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), loaded[0].ItemImage.GetPixel(1, 0).ToArgb());
             Assert.Same(loaded[0], loaded.GetByKey(113));
+        }
+
+        [Fact]
+        public void AListThatCannotBeWrittenLeavesTheSavedFile()
+        {
+            string objectsFile = TempFile("objects.xml");
+            string translationsFile = TempFile("translations.xml");
+            var objects = new ObjectsManagement();
+            var translations = new ObjTranslationManagement();
+            objects.SaveTemplateObjects(objectsFile, new ArmaObjects { ForestTests.Obj("wall", 0) }, true);
+            translations.SaveTemplateObjects(translationsFile, new ObjectTranslations { new ObjectTranslation { ObjectName = "wall" } });
+            var broken = ForestTests.Obj("fence", 0);
+            broken.Description = "\ud800";
+
+            Assert.Throws<InvalidOperationException>(() => objects.SaveTemplateObjects(objectsFile, new ArmaObjects { broken }, true));
+            Assert.Throws<InvalidOperationException>(() => translations.SaveTemplateObjects(translationsFile, new ObjectTranslations { new ObjectTranslation { ObjectName = "\ud800" } }));
+
+            Assert.Equal("wall", Assert.Single(objects.LoadArmaObjectsFromFile(objectsFile, true)).ItemTypeName);
+            Assert.Equal("wall", Assert.Single(translations.LoadObjectTranslations(translationsFile)).ObjectName);
         }
 
         [Theory]
@@ -94,6 +115,48 @@ namespace Library.Tests
             Assert.Equal(5.5, Assert.Single(loaded.FenceCoordinates).X);
             Assert.Equal("wall", Assert.Single(loaded.ArmaObjects).ItemTypeName);
             Assert.Empty(loaded.ForestCoordinates);
+        }
+
+        [Fact]
+        public void AWorldImageGoesThroughTheDataContractSerializer()
+        {
+            var image = new WorldImage { WorldSize = 2048, SatImage = new Bitmap(3, 2) };
+            image.SatImage.SetPixel(2, 1, Color.FromArgb(0, 255, 0));
+            var serializer = new DataContractSerializer(typeof(WorldImage));
+            var stream = new MemoryStream();
+
+            serializer.WriteObject(stream, image);
+            stream.Position = 0;
+            var loaded = (WorldImage)serializer.ReadObject(stream);
+
+            Assert.Equal(2048, loaded.WorldSize);
+            Assert.Equal(new Size(3, 2), loaded.SatImageSize);
+            Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), loaded.SatImage.GetPixel(2, 1).ToArgb());
+        }
+
+        [Fact]
+        public void AProjectFileHoldingAnotherTypeIsRefusedBeforeItIsMade()
+        {
+            string file = TempFile("foreign.wtp");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (Stream stream = File.Create(file))
+            {
+                new BinaryFormatter().Serialize(stream, new Foreign());
+            }
+
+            Assert.Throws<SerializationException>(() => new ProjectManagement().LoadProject(file));
+            Assert.False(Foreign.Made);
+        }
+
+        [Serializable]
+        private class Foreign : IDeserializationCallback
+        {
+            public static bool Made;
+
+            public void OnDeserialization(object sender)
+            {
+                Made = true;
+            }
         }
 
         [Fact]
