@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SDTM.data;
@@ -57,6 +58,26 @@ namespace Server.Tests
             try
             {
                 Array.ForEach(lines, server.Run);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
+        }
+
+        /// <summary>Runs the lines as that client sends them; with null, as the server console (no client).</summary>
+        private string RunAs(ClientInfo client, params string[] lines)
+        {
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                foreach (List<string> words in lines.Select(l => l.Split(' ').ToList()))
+                {
+                    server.Commands[words[0]].Execute(words.Skip(1).ToList(), new CommandSenderInfo { RemoteClientInfo = client });
+                }
             }
             finally
             {
@@ -276,9 +297,12 @@ namespace Server.Tests
         [InlineData("wtspawn 1 2 3", "Invalid parameters\n")]
         [InlineData("wtspawn 4 1 2 3", "Could not find Entity")]
         [InlineData("getblock 1 2", "Invalid Parameter Count")]
+        [InlineData("getblock ? 1 2", "Invalid Parameter Count")]
+        [InlineData("getblock Nobody", "Could not Get Player Object")]
         [InlineData("getblock 1 x 3", "Invalid Parameter - 2")]
         [InlineData("getblock ? 0 0 z", "Invalid Parameter - 4")]
         [InlineData("setblock 1 2 3 4 5", "SetBlock: Invalid Parameters")]
+        [InlineData("setblock x", "Invalid Parameter Count")]
         [InlineData("setblock 1 2 3 nothing", "Block not Set")]
         [InlineData("wtselect a b", "wtselect: Invalid Parameter - 1\n")]
         [InlineData("wtselect 1 2 x", "wtselect: Invalid Parameter - 3")]
@@ -301,6 +325,16 @@ namespace Server.Tests
         {
             Start();
             Assert.StartsWith(message, Run(line).Replace("\r", ""));
+        }
+
+        [Theory]
+        [InlineData("getblock", "Could not Get Player Object")]
+        [InlineData("getblock ? 0 -1 0", "Could not Get Player Object")]
+        [InlineData("setblock ? 0 -1 0 stone", "Could not Get Player Object")]
+        public void FromTheServerConsoleThePlayerCommandsReportNoPlayer(string line, string message)
+        {
+            Start();
+            Assert.Equal(message, RunAs(null, line).Trim());
         }
     }
 }

@@ -55,6 +55,11 @@ getblock <playerName>
                 string pName;
                 if (_params.Count == 0)
                 {
+                    if (_senderInfo.RemoteClientInfo == null)
+                    {
+                        SdtdConsole.Instance.Output("Could not Get Player Object");
+                        return;
+                    }
                     pName = _senderInfo.RemoteClientInfo.playerName;
                 }
                 else
@@ -62,6 +67,11 @@ getblock <playerName>
                     pName = _params[0];
                 }
                 EntityPlayer player = PlayerUtils.GetEntityPlayer(pName);
+                if (player == null)
+                {
+                    SdtdConsole.Instance.Output("Could not Get Player Object");
+                    return;
+                }
 
                 Vector3i blockPos = PlayerUtils.GetBlockPlayerLookingAtPos(player);
                 x = blockPos.x;
@@ -70,7 +80,17 @@ getblock <playerName>
             } 
             else if ( _params[0].Equals("?"))
             {
+                if (_params.Count != 4)
+                {
+                    SdtdConsole.Instance.Output("Invalid Parameter Count");
+                    return;
+                }
                 EntityPlayer sender = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+                if (sender == null)
+                {
+                    SdtdConsole.Instance.Output("Could not Get Player Object");
+                    return;
+                }
                 Vector3i pPos = new Vector3i(sender.position.x, sender.position.y, sender.position.z);
                 x = pPos.x;
                 y = pPos.y;

@@ -38,7 +38,7 @@ setblock [?] <x> <y> <z> <blockNameOrId>
         {
             // Four values mean x y z block. Five values mean "?" followed by three offsets and the
             // block.
-            if (_params.Count != 1 && _params.Count != 4 && _params.Count != 5)
+            if (_params.Count != 4 && _params.Count != 5)
             {
                 SdtdConsole.Instance.Output("Invalid Parameter Count");
                 return;
@@ -83,6 +83,11 @@ setblock [?] <x> <y> <z> <blockNameOrId>
                 // sender at block (100, 40, 20) running "? 0 -1 0 stone" sets the block at (100,
                 // 39, 20).
                 EntityPlayer sender = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+                if (sender == null)
+                {
+                    SdtdConsole.Instance.Output("Could not Get Player Object");
+                    return;
+                }
                 Vector3i pPos = new Vector3i(sender.position.x, sender.position.y, sender.position.z);
                 x = pPos.x;
                 y = pPos.y;
