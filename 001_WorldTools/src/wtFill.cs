@@ -52,6 +52,7 @@ wtfill <blockNameOrId> <blockRotation>
 				if (!int.TryParse(_params[1], out blockRotation))
 				{
 					SdtdConsole.Instance.Output("[WorldTools Fill] Invalid Rotation Value");
+					return;
 				}
 			}
 			EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);

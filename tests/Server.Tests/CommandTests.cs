@@ -229,7 +229,9 @@ namespace Server.Tests
         public void WtFillFillsTheSelectionWithRotation()
         {
             Start();
-            Run("wtselect 1 60 1 2 61 2", "wtfill wood 2");
+            Run("wtselect 1 60 1 2 61 2", "wtfill wood x");
+            Assert.Equal(0, Block(1, 60, 1).type);
+            Run("wtfill wood 2");
             Assert.All(new[] { Block(1, 60, 1), Block(2, 61, 2) }, b => Assert.Equal(new[] { 3, 2 }, new[] { b.type, b.rotation }));
         }
 
