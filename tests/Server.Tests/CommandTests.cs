@@ -285,10 +285,15 @@ namespace Server.Tests
         {
             Start();
             Run("wtselect 1 2 3 4 5 6", "wtselect rename house", "wtselect 7 8 9 10 11 12", "wtselect save", "wtselect clear");
-            Assert.True(File.Exists(Path.Combine(saves, "WorldTools", "Selections.xml")));
+            Assert.True(File.Exists(Path.Combine(saves, "WorldTools", "local_" + name, "Selections.xml")));
+            ClientInfo other = new ClientInfo { playerName = "Other", playerId = "local_Other", entityId = EntityFactory.nextEntityId++ };
+            GameManager.Instance.Clients.Add(other);
+            World.SpawnEntityInWorld(new EntityPlayer { entityId = other.entityId });
+            RunAs(other, "wtselect 2 2 2 3 3 3", "wtselect rename shed", "wtselect save");
             Assert.Equal("[WorldTool Selections] Selection not Found: shed", Run("wtselect load shed").Trim());
             Assert.Equal("[WorldTool Selections] Selection Loaded: house", Run("wtselect load house").Trim());
             Assert.Equal(new[] { new Vector3i(1, 2, 3), new Vector3i(4, 5, 6) }, new[] { Selection.Start, Selection.End });
+            Assert.Equal("[WorldTool Selections] Selection Loaded: shed", RunAs(other, "wtselect load shed").Trim());
         }
 
         [Theory]

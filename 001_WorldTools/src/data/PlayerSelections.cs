@@ -14,14 +14,14 @@ namespace WorldTools.data
     {
         public EntityPlayer player;
         /// <summary>
-        /// The path does not depend on the player, so every instance reads and writes the same
-        /// Selections.xml.
+        /// One folder a player, named by the player's Steam ID, so each player reads and writes
+        /// their own Selections.xml.
         /// </summary>
         public string dataPath
         {
             get
             {
-                return SDTM.API.saveDataPath + "/WorldTools/";
+                return SDTM.API.saveDataPath + "/WorldTools/" + SDTM.PlayerUtils.GetSteamID(player.entityId.ToString()) + "/";
             }
         }
         public Dictionary<string, Region> selections = new Dictionary<string, Region>();
