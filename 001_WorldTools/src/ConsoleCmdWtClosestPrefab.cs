@@ -25,7 +25,13 @@ namespace WorldTools
                 return;
             }
 
-            var pos = SDTM.PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo).GetPosition();
+            var player = SDTM.PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("Could not Get Player Object");
+                return;
+            }
+            var pos = player.GetPosition();
             float dist = 0f;
             // The search runs on the first chunk cluster only. The player's x and z are passed as
             // the 2D map point. dist is filled in by reference.

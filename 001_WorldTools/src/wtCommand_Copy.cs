@@ -36,6 +36,11 @@ wtcopy
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
 		{            
             EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("[WorldTool Copy] Could not Get Player Object");
+                return;
+            }
 			
 			Region selection = WorldTools.Instance.playerSelections[player].getActiveSelection();
 			if (selection == null)
@@ -89,6 +94,11 @@ wtpaste
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
 		{
 			EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+			if (player == null)
+			{
+				SdtdConsole.Instance.Output("[WorldTool Paste] Could not Get Player Object");
+				return;
+			}
 						
 			Region selection = WorldTools.Instance.playerSelections[player].getActiveSelection();
 			if (selection == null)
@@ -163,6 +173,11 @@ wtexport <Prefab Name> <yOffset>
 		{
 			
             EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("[WorldTool Export] Could not Get Player Object");
+                return;
+            }
 						
 			Region selection = WorldTools.Instance.playerSelections[player].getActiveSelection();
 			if (selection == null)
@@ -220,6 +235,11 @@ wtimport <Prefab Name>
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
 		{
 			EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+			if (player == null)
+			{
+				SdtdConsole.Instance.Output("[WorldTool Import] Could not Get Player Object");
+				return;
+			}
 						
 			Region selection = WorldTools.Instance.playerSelections[player].getActiveSelection();
 			if (selection == null)
@@ -280,6 +300,11 @@ wtpaste <Prefab Name>
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
         {
             EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("[WorldTool PastePrefab] Could not Get Player Object");
+                return;
+            }
             int rotationAmount = 0;
             
 
@@ -354,6 +379,11 @@ wtpaste
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
 		{
 			EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+			if (player == null)
+			{
+				SdtdConsole.Instance.Output("[WorldTool Rotate] Could not Get Player Object");
+				return;
+			}
 			
 			Region selection = WorldTools.Instance.playerSelections[player].getActiveSelection();
             int turns = 1;

@@ -45,6 +45,11 @@ namespace WorldTools
                 return;
             }
             var player = SDTM.PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("[WorldTool Fix] Could not Get Player Object");
+                return;
+            }
             var playerSelection = WorldTools.Instance.playerSelections[player].getActiveSelection();
             if (playerSelection == null)
             {

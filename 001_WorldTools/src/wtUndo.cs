@@ -32,6 +32,11 @@ namespace WorldTools
         {
 
             var player = SDTM.PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("[WorldTool Undo] Could not Get Player Object");
+                return;
+            }
             // History is read from index 0, so the newest entry has to sit at the front for this
             // to undo the latest change.
             if (WorldTools.Instance.playerSelections[player].history.Count == 0)

@@ -338,6 +338,16 @@ namespace Server.Tests
         [InlineData("getblock", "Could not Get Player Object")]
         [InlineData("getblock ? 0 -1 0", "Could not Get Player Object")]
         [InlineData("setblock ? 0 -1 0 stone", "Could not Get Player Object")]
+        [InlineData("wtclosest house", "Could not Get Player Object")]
+        [InlineData("fixchunkdensity", "Could not Get Player Object")]
+        [InlineData("wtcopy", "[WorldTool Copy] Could not Get Player Object")]
+        [InlineData("wtpaste", "[WorldTool Paste] Could not Get Player Object")]
+        [InlineData("wtexport hut", "[WorldTool Export] Could not Get Player Object")]
+        [InlineData("wtimport hut", "[WorldTool Import] Could not Get Player Object")]
+        [InlineData("wtpp hut", "[WorldTool PastePrefab] Could not Get Player Object")]
+        [InlineData("wtrotate", "[WorldTool Rotate] Could not Get Player Object")]
+        [InlineData("wtfix cd", "[WorldTool Fix] Could not Get Player Object")]
+        [InlineData("wtundo", "[WorldTool Undo] Could not Get Player Object")]
         public void FromTheServerConsoleThePlayerCommandsReportNoPlayer(string line, string message)
         {
             Start();

@@ -32,6 +32,11 @@ namespace WorldTools.CustomCommands
         public override void Execute(List<string> _params, CommandSenderInfo _senderInfo)
         {
             EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
+            if (player == null)
+            {
+                SdtdConsole.Instance.Output("Could not Get Player Object");
+                return;
+            }
             ConsoleCmdRepairChunkDensity cmd = new ConsoleCmdRepairChunkDensity();
 			UnityEngine.Vector3 pPos = player.GetPosition();
 			List<string> parms = new List<string>();
