@@ -119,13 +119,12 @@ wtpaste
                 int.TryParse(_params[1], out zOffset);
             }
             Region history = selection.Paste(player, xOffset, zOffset);
-            // The region returned by Paste goes to the front of the player's history.
-            WorldTools.Instance.playerSelections[player].history.Insert(0, history);
 				
 			
 			if (history != null)
 			{
-				
+                // The region returned by Paste goes to the front of the player's history.
+                WorldTools.Instance.playerSelections[player].history.Insert(0, history);
 				SdtdConsole.Instance.Output("[WorldTool Paste] Paste Complete");
 			}
 			else
@@ -172,6 +171,11 @@ wtexport <Prefab Name> <yOffset>
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
 		{
 			
+            if (_params.Count == 0)
+            {
+                SdtdConsole.Instance.Output("[WorldTool Export] Invalid Parameter Count");
+                return;
+            }
             EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
             if (player == null)
             {
@@ -234,6 +238,11 @@ wtimport <Prefab Name>
 
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
 		{
+			if (_params.Count == 0)
+			{
+				SdtdConsole.Instance.Output("[WorldTool Import] Invalid Parameter Count");
+				return;
+			}
 			EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
 			if (player == null)
 			{
@@ -299,6 +308,11 @@ wtpaste <Prefab Name>
 
         public override void Execute (List<string> _params, CommandSenderInfo _senderInfo)
         {
+            if (_params.Count == 0)
+            {
+                SdtdConsole.Instance.Output("[WorldTool PastePrefab] Invalid Parameter Count");
+                return;
+            }
             EntityPlayer player = PlayerUtils.GetEntityPlayer(_senderInfo.RemoteClientInfo);
             if (player == null)
             {
@@ -328,10 +342,10 @@ wtpaste <Prefab Name>
             
 
             Region history = tmpPasteRegion.Paste(player);
-            WorldTools.Instance.playerSelections[player].history.Insert(0, history);
 
             if (history != null)
             {
+                WorldTools.Instance.playerSelections[player].history.Insert(0, history);
                 SdtdConsole.Instance.Output("[WorldTool PastePrefab] Prefab Paste Complete");
             }
             else
@@ -396,6 +410,11 @@ wtpaste
 			selection.Copy();
 			// FILL THE CURRENT REGION WITH "AIR"
 			Region undo = selection.Fill("air");
+			if (undo == null)
+			{
+				SdtdConsole.Instance.Output("[WorldTool Rotate] Could not Rotate Selection");
+				return;
+			}
 			// ROTATE THE REGION RETURNED BY THE FILL
 			undo.RotateOnY(turns);
 			

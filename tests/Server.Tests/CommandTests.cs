@@ -321,6 +321,7 @@ namespace Server.Tests
         [InlineData("wtexport hut y", "[WorldTool Export] Invalid yOffset: y")]
         [InlineData("wtimport none", "[WorldTool Import] Could not Import Prefab into Selection")]
         [InlineData("wtpp none", "[WorldTool PastePrefab] Could not Load Prefab: none")]
+        [InlineData("wtrotate", "[WorldTool Rotate] Could not Rotate Selection")]
         [InlineData("wtfill", "Invalid Parameter Count")]
         [InlineData("wtfill stone x", "[WorldTools Fill] Invalid Rotation Value")]
         [InlineData("wtfill nothing", "[WorldTools Fill] Could not Fill Selection")]
