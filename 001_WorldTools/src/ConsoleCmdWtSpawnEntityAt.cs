@@ -73,15 +73,13 @@ namespace WorldTools
 
             if (cId == -1)
             {
-                // From here on, results go to the process console rather than the command sender's
-                // console.
-                Console.WriteLine("Could not find Entity");
+                SdtdConsole.Instance.Output("Could not find Entity");
                 return;
             }
 
 
-            Console.WriteLine("Entity Found");
-            Console.WriteLine("Found: " + cId + " - " + EntityClass.list[cId].entityClassName);
+            SdtdConsole.Instance.Output("Entity Found");
+            SdtdConsole.Instance.Output("Found: " + cId + " - " + EntityClass.list[cId].entityClassName);
             float spawnX = x;
             float spawnZ = z;
             // Adding 0.5 centres the entity on the block. For example, x=10 and z=-4 spawn at 10.5
@@ -92,7 +90,7 @@ namespace WorldTools
             var entity = EntityFactory.CreateEntity(cId, spawnPos);
             if (entity == null)
             {
-                Console.WriteLine("Could not create Entity");
+                SdtdConsole.Instance.Output("Could not create Entity");
                 return;
             }
             // The entity is rotated only after it is added to the world, by a fixed -45 degrees
@@ -101,7 +99,7 @@ namespace WorldTools
             var rot = entity.rotation;
             rot = Quaternion.AngleAxis(-45f, Vector3.up) * rot;
             entity.SetRotation(rot);
-            Console.WriteLine("Entity Spawned");
+            SdtdConsole.Instance.Output("Entity Spawned");
         }
     }
 }
