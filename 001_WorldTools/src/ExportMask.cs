@@ -103,7 +103,7 @@ namespace WorldTools
                         {
                             File.Delete(filePath);
                         }
-                        image.Save(filePath, ImageFormat.Gif);
+                        image.Save(filePath, ImageFormat.Bmp);
                         graphics.Dispose();
                     }
                     MessageBox.Show("Images exported to disk", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -178,9 +178,10 @@ namespace Editor.Tests
                 ui.Files.Enqueue(Path.Combine(dir, "mask.bmp"));
                 Ui.Call(main.GetInstanceByName("Mask"), "BTExportSingleFile_Click", null, EventArgs.Empty);
                 Assert.False(File.Exists(Path.Combine(dir, "mask_oak.bmp")));
+                Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(dir, "mask_rock.bmp")), 0, 2));
                 using (var image = new Bitmap(Path.Combine(dir, "mask_rock.bmp")))
                 {
-                    // The red column (x = 3) of the mask, as white (GIF: near white) pixels on black.
+                    // The red column (x = 3) of the mask, as white pixels on black.
                     var white = Enumerable.Range(0, 8).Where(i => image.GetPixel(i % 4, i / 4).R > 128).Select(i => i % 4);
                     Assert.NotEmpty(white);
                     Assert.All(white, x => Assert.Equal(3, x));
