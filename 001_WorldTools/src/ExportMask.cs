@@ -105,13 +105,15 @@ namespace WorldTools
                         }
                         image.Save(filePath, ImageFormat.Bmp);
                         graphics.Dispose();
+                        brush.Dispose();
+                        image.Dispose();
                     }
                     MessageBox.Show("Images exported to disk", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex)
             {
-                // Failures are only logged; the user sees no message.
+                MessageBox.Show("Error while exporting forest\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ConstantsEnums.Nlogger.ErrorException("Error while exporting forest", ex);
             }
             finally
