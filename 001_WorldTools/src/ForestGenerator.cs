@@ -583,8 +583,9 @@ namespace WorldTools
 				defNode.Tag = definition;
 
 				// The swatch is keyed by the definition id, and the value handlers look the icon
-				// up again by that same key.
-				treeView.ImageList.Images.Add(definition.ForestDefinitionId.ToString(), CreateColouredImage(definition.PixelColor));
+				// up again by that same key. It is added once; later rebuilds reuse it.
+				if (!treeView.ImageList.Images.ContainsKey(definition.ForestDefinitionId.ToString()))
+					treeView.ImageList.Images.Add(definition.ForestDefinitionId.ToString(), CreateColouredImage(definition.PixelColor));
 				defNode.ImageIndex = treeView.ImageList.Images.IndexOfKey(definition.ForestDefinitionId.ToString());
 				defNode.SelectedImageIndex = treeView.ImageList.Images.IndexOfKey(definition.ForestDefinitionId.ToString());
 
@@ -990,6 +991,7 @@ namespace WorldTools
                 // the outer edge of the 16×16 bitmap.
                 Rectangle rect = new Rectangle(0, 0, 15, 15);
                 paintGraphics.DrawRectangle(borderPen, rect);
+                borderPen.Dispose();
             }
             catch (Exception ex)
             {
@@ -1236,9 +1238,11 @@ namespace WorldTools
                 }
                         
             }
-            catch(Exception)
+            catch(Exception ex)
             {
                 Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ConstantsEnums.Nlogger.ErrorException("Error in simulate forest", ex);
             }
         }
 
