@@ -725,6 +725,7 @@ namespace WorldTools
             {
                 PanelColor.BackColor = pc.Color;
             }
+            pc.Dispose();
 
         }
 
@@ -834,8 +835,13 @@ namespace WorldTools
             {
                 components.Dispose();
             }
-            // angleSelector1 is disposed on every call, whatever the value of disposing.
-            angleSelector1.Dispose();
+            // angleSelector1 and the keyboard hook are disposed only from Dispose(), never from the
+            // finalizer.
+            if (disposing)
+            {
+                angleSelector1.Dispose();
+                globalEventProvider.Dispose();
+            }
             base.Dispose(disposing);
         }
 
