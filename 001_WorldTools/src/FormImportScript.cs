@@ -78,8 +78,7 @@ namespace WorldTools
                 Random randomGenerator = new Random(DateTime.Now.Millisecond + DateTime.Now.Minute + DateTime.Now.Hour + DateTime.Now.Second + DateTime.Now.Day + DateTime.Now.Month);
                 
 
-                // Returning here still runs the finally block, so the finished message box appears
-                // even when no file was chosen.
+                // With no file chosen nothing is read and no message box appears.
                 if (fileName == string.Empty)
                     return;
 
@@ -281,16 +280,15 @@ namespace WorldTools
                 ConvertObjectNames(coordinates);
 
                 lblObjectCount.Text = rowCounter + " rows read, " + objectsFoundCounter + " objects found, " + objectsNoAngleFoundCounter + " objects without orientation found";
-
+                MessageBox.Show("Ok", "I've finished!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             finally
             {
                 Cursor = Cursors.Default;
-                MessageBox.Show("Ok", "I've finished!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -480,15 +478,15 @@ namespace WorldTools
                 ConvertObjectNames(coordinates);
 
                 lblObjectCount.Text = rowCounter + " rows read, " + objectsFoundCounter + " objects found, " + objectsNoAngleFoundCounter + " objects without orientation found";
+                MessageBox.Show("Ok", "I've finished!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             finally
             {
                 Cursor = Cursors.Default;
-                MessageBox.Show("Ok", "I've finished!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
