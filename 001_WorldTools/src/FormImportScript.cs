@@ -519,7 +519,7 @@ namespace WorldTools
 
         private void BtUpdateFromWeb_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Confirm download", "Did you confirm download of the newer file from DevHeaven.net?", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show("Did you confirm download of the newer file from DevHeaven.net?", "Confirm download", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 string configImportSixPath = ConstantsEnums.SixConfigURL;
                 try
@@ -534,12 +534,13 @@ namespace WorldTools
 
                     try
                     {
-                        // A URL stored in the local template file overrides the built-in one. If
-                        // that file cannot be read, the built-in URL is used.
+                        // A URL stored in the local template file (surrounding blanks and line ends
+                        // dropped) overrides the built-in one. If that file cannot be read or holds
+                        // no URL, the built-in URL is used.
                         file = new System.IO.StreamReader(ConstantsEnums.WorldToolsFolder + ConstantsEnums.WorldToolsTemplateUrl);
-                        template = file.ReadToEnd();
+                        template = file.ReadToEnd().Trim();
                         file.Close();
-                        Regex r = new Regex(@"(([a-zA-Z][0-9a-zA-Z+\-\.]*:)?/{0,2}[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?(#[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?");
+                        Regex r = new Regex(@"^(([a-zA-Z][0-9a-zA-Z+\-\.]*:)//[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)(#[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?$");
                         if (r.IsMatch(template))
                         {
                             configImportSixPath = template;
@@ -558,7 +559,7 @@ namespace WorldTools
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Error", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 finally
                 {

@@ -219,7 +219,7 @@ namespace Editor.Tests
                     Ui.Call(import, "btImport_Click", null, EventArgs.Empty);
                     Ui.Call(import, "btElaborate_Click", null, EventArgs.Empty);
                     Assert.Equal("ca\\plants\\fir", Ui.Field<Coordinates>(import, "coordinates").Single().ObjectType);
-                    Assert.Equal(new[] { "Confirm download", "Ok" }, ui.Messages);
+                    Assert.Equal(new[] { "Did you confirm download of the newer file from DevHeaven.net?", "Ok" }, ui.Messages);
 
                     ProjectInformations.LoadedObjectTranslations = new ObjectTranslations();
                     new MainForm().Dispose();
