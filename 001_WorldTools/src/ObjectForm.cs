@@ -107,6 +107,8 @@ namespace WorldTools
                 {
                     if (objectToDelete.ItemUniqueIdentifier == tempObj.ItemUniqueIdentifier)
                     {
+                        // The form does not edit the function key, so the new entry keeps it.
+                        tempObj.FunctionKey = objectToDelete.FunctionKey;
                         ProjectInformations.LoadedObjects.Remove(objectToDelete);
                         break;
                     }
@@ -381,7 +383,7 @@ namespace WorldTools
         }
 
         /// <summary>
-        /// Browse mode: list, filter and New enabled, editors disabled, Save and Abort hidden.
+        /// Browse mode: list, filters and New enabled, editors disabled, Save and Abort hidden.
         /// </summary>
         private void LockObject()
         {
@@ -403,12 +405,13 @@ namespace WorldTools
             CBTemplateClassification.Enabled = false;
             CBBoxPreview.Enabled = false;
             CBFilter.Enabled = true;
+            cbFilterGame.Enabled = true;
             cbTargetGame.Enabled = false;
         }
 
         /// <summary>
-        /// The list is disabled while editing so the selection, and with it the fields, cannot
-        /// change under unsaved edits.
+        /// The list and its filters are disabled while editing so the selection, and with it the
+        /// fields, cannot change under unsaved edits.
         /// </summary>
         private void UnlockObject()
         {
@@ -430,6 +433,7 @@ namespace WorldTools
             CBTemplateClassification.Enabled = true;
             CBBoxPreview.Enabled = true;
             CBFilter.Enabled = false;
+            cbFilterGame.Enabled = false;
             cbTargetGame.Enabled = true;
         }
 
@@ -464,6 +468,8 @@ namespace WorldTools
                     ArmaObject baseObject = (ArmaObject)ListBoxObjects.SelectedItem;
                     ArmaObject newObject = (ArmaObject)baseObject.Clone();
                     newObject.ItemUniqueIdentifier = System.Guid.NewGuid();
+                    // A function key belongs to one object only, so the copy starts without it.
+                    newObject.FunctionKey = 0;
                     newObject.Description += " [copy]";
                     ProjectInformations.LoadedObjects.Add(newObject);
                     UpdateObjectVisualization(newObject);

@@ -180,6 +180,12 @@ namespace Editor.Tests
                 fill("Wall", 6);
                 list.SelectedIndex = 0;
                 Menu(library, "f2ToolStripMenuItem");
+                // Editing locks the game filter as well, and the save keeps the function key.
+                var gameFilter = Ui.Field<ComboBox>(library, "cbFilterGame");
+                Menu(library, "editTemplateObjectToolStripMenuItem");
+                Assert.False(gameFilter.Enabled);
+                fill("Gate", 2);
+                Assert.True(gameFilter.Enabled);
                 Assert.Equal(new[] { "Gate [F2]", "Wall" }, list.Items.Cast<object>().Select(item => item.ToString()));
                 ui.Answers.Enqueue(false);
                 Menu(library, "deleteTemplateObjectToolStripMenuItem");
