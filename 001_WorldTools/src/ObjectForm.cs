@@ -185,8 +185,11 @@ namespace WorldTools
                     try
                     {
                         System.Drawing.Size resizeSize = new System.Drawing.Size(280, 210);
-                        Image uploadedImage = DrawingFunctions.ResizeImage(Image.FromFile(imageDialog.FileName), resizeSize);
-                        PBTemplateImage.Image = uploadedImage;
+                        using (Image fileImage = Image.FromFile(imageDialog.FileName))
+                        {
+                            Image uploadedImage = DrawingFunctions.ResizeImage(fileImage, resizeSize);
+                            PBTemplateImage.Image = uploadedImage;
+                        }
                     }
                     catch (Exception) { PBTemplateImage.Image = null; }
                 }
