@@ -30,7 +30,10 @@ namespace WorldTools
             UpdateObjectVisualization(null);
         }
 
-        private void SaveScript()
+        /// <summary>
+        /// True when the script was written to a file.
+        /// </summary>
+        private bool SaveScript()
         {
             try
             {
@@ -46,15 +49,17 @@ namespace WorldTools
                         if (SaveDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             RTBScript.SaveFile(SaveDialog.FileName, RichTextBoxStreamType.PlainText);
+                            return true;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error while saving script\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.TBFileName.Text = "";
                     }
                     // A named file never falls through to the unnamed save dialog, even when the
                     // save failed.
-                    return;
+                    return false;
                 }
 
                 SaveFileDialog SaveDialog2 = new SaveFileDialog();
@@ -69,12 +74,13 @@ namespace WorldTools
                 // When the dialog is cancelled FileName stays empty, so TBFileName stays empty as
                 // well.
                 this.TBFileName.Text = SaveDialog2.FileName;
-
+                return this.TBFileName.Text.Length > 0;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Error while saving script\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         private void UpdateObjectVisualization(WorldTools.BE.ArmaObject selectedObject)
@@ -440,10 +446,9 @@ namespace WorldTools
                         break;
                     case DialogResult.No: break;
                     case DialogResult.Yes:
-                        SaveScript();
-                        // The close is cancelled even after a save, so the window stays open and
-                        // the user must close it again; that second close prompts once more.
-                        e.Cancel = true;
+                        // The window closes once the script is saved; a failed or cancelled save
+                        // keeps it open with the script.
+                        e.Cancel = !SaveScript();
                         break;
                 }
             }

@@ -156,6 +156,17 @@ namespace Editor.Tests
                 Click(editor, "BTVerify");
                 Assert.True(Ui.Field<Button>(editor, "BTSendToDir").Enabled);
                 Assert.Empty(ui.Messages);
+
+                // A locked file is reported; closing with Yes then saves and closes the editor.
+                using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    ui.Files.Enqueue(file);
+                    Click(editor, "BTTemplateSave");
+                }
+                Assert.Contains(ui.Messages, message => message.StartsWith("Error while saving script"));
+                ui.Files.Enqueue(file);
+                editor.Close();
+                Assert.True(editor.IsDisposed);
             }
         }
 

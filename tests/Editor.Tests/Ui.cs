@@ -45,6 +45,9 @@ namespace Editor.Tests
             ProjectInformations.Project = new ArmaProject();
             ProjectInformations.LoadedObjects = new ArmaObjects();
             ProjectInformations.LoadedObjectTranslations = new ObjectTranslations();
+            // Mono's file dialog opens on the desktop folder when the folder it showed last is gone
+            // (a test's deleted folder), and takes no file name while that desktop folder is missing.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             timer.Tick += Tick;
             timer.Start();
         }
