@@ -147,10 +147,10 @@ getblock <playerName>
             
             BlockValue block = BlockUtils.GetBlock(x, y, z);
             
-            string bName = string.Empty;
+            string line = string.Empty;
             // Output has the form "x,y,z - name - value", for example "10,64,-3 - name - value".
-            bName += x + "," + y + "," + z + " - " + BlockUtils.GetBlockName(block) + " - " + block;
-            SdtdConsole.Instance.Output(bName);
+            line += x + "," + y + "," + z + " - " + BlockUtils.GetBlockName(block) + " - " + block;
+            SdtdConsole.Instance.Output(line);
 
         }
 
