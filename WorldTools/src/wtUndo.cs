@@ -44,15 +44,15 @@ namespace WorldTools
                 SdtdConsole.Instance.Output("[WorldTool Undo] Nothing to Undo");
                 return;
             }
-            var playerSelection = WorldTools.Instance.playerSelections[player].history[0];
-            if (playerSelection == null)
+            var savedCopy = WorldTools.Instance.playerSelections[player].history[0];
+            if (savedCopy == null)
             {
                 SdtdConsole.Instance.Output("[WorldTool Import] Could not find Active Selection");
                 return;
             }
             // Pasting the saved copy back at its own start position restores the area it was taken
             // from.
-            var oldRegion = playerSelection.Paste(playerSelection.Start);
+            var oldRegion = savedCopy.Paste(savedCopy.Start);
             if (oldRegion != null)
             {
                 // The entry is removed only after a successful paste, so a failed undo can be
