@@ -57,21 +57,21 @@ namespace WorldTools
             // counted in dictionary key order, not an EntityClass key. For example, 3 picks the
             // third such class, and 0 or a negative number never matches.
             var currentId = 1;
-            var cId = -1;
+            var classId = -1;
             foreach (var id in EntityClass.list.Keys)
             {
                 if (EntityClass.list[id].bAllowUserInstantiate)
                 {
                     if (currentId == entityId)
                     {
-                        cId = id;
+                        classId = id;
                         break;
                     }
                     currentId++;
                 }
             }
 
-            if (cId == -1)
+            if (classId == -1)
             {
                 SdtdConsole.Instance.Output("Could not find Entity");
                 return;
@@ -79,7 +79,7 @@ namespace WorldTools
 
 
             SdtdConsole.Instance.Output("Entity Found");
-            SdtdConsole.Instance.Output("Found: " + cId + " - " + EntityClass.list[cId].entityClassName);
+            SdtdConsole.Instance.Output("Found: " + classId + " - " + EntityClass.list[classId].entityClassName);
             float spawnX = x;
             float spawnZ = z;
             // Adding 0.5 centres the entity on the block. For example, x=10 and z=-4 spawn at 10.5
@@ -87,7 +87,7 @@ namespace WorldTools
             spawnX += 0.5f;
             spawnZ += 0.5f;
             var spawnPos = new Vector3(spawnX, y, spawnZ);
-            var entity = EntityFactory.CreateEntity(cId, spawnPos);
+            var entity = EntityFactory.CreateEntity(classId, spawnPos);
             if (entity == null)
             {
                 SdtdConsole.Instance.Output("Could not create Entity");
