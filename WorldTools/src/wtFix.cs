@@ -105,10 +105,10 @@ namespace WorldTools
         {
             Vector3i playerBlockPosition = new Vector3i(player.position.x, player.position.y, player.position.z);
             var usedChunks = playerSelection.GetUsedChunks(playerBlockPosition);
-            foreach (var c in usedChunks.Values)
+            foreach (var chunk in usedChunks.Values)
             {
-                c.RepairDensities();
-                c.isModified = true;
+                chunk.RepairDensities();
+                chunk.isModified = true;
             }
             return true;
         }

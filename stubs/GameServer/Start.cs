@@ -94,21 +94,21 @@ public class GameServerStart
         List<PrefabInstance> prefabs = GameManager.Instance.World.ChunkClusters[0].ChunkProvider.GetDynamicPrefabDecorator().allPrefabs;
         foreach (string line in File.ReadAllLines(_file))
         {
-            string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0 || w[0].StartsWith("#"))
+            string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || words[0].StartsWith("#"))
             {
                 continue;
             }
-            switch (w[0])
+            switch (words[0])
             {
                 case "block":
-                    Block.list[int.Parse(w[1])] = new Block { blockID = int.Parse(w[1]), blockName = w[2], HasTileEntity = w.Contains("entity") };
+                    Block.list[int.Parse(words[1])] = new Block { blockID = int.Parse(words[1]), blockName = words[2], HasTileEntity = words.Contains("entity") };
                     break;
                 case "entityclass":
-                    EntityClass.list[int.Parse(w[1])] = new EntityClass { entityClassName = w[2], bAllowUserInstantiate = w.Contains("user") };
+                    EntityClass.list[int.Parse(words[1])] = new EntityClass { entityClassName = words[2], bAllowUserInstantiate = words.Contains("user") };
                     break;
                 case "prefab":
-                    prefabs.Add(new PrefabInstance { name = w[1], position = new Vector3i(int.Parse(w[2]), int.Parse(w[3]), int.Parse(w[4])) });
+                    prefabs.Add(new PrefabInstance { name = words[1], position = new Vector3i(int.Parse(words[2]), int.Parse(words[3]), int.Parse(words[4])) });
                     break;
             }
         }
