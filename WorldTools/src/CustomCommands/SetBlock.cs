@@ -18,11 +18,10 @@ namespace WorldTools.CustomCommands
 
         public override string GetHelp()
         {
-            string help =
+            return
 @"Usage: 
 setblock [?] <x> <y> <z> <blockNameOrId>
     Sets the block at position x,y,z to the block supplied";
-            return help;
         }
 
         public override string[] GetCommands()
