@@ -258,14 +258,14 @@ namespace WorldTools
         {
             if (CBFilter.SelectedItem != null && cbFilterGame.SelectedItem != null)
                 UpdateObjectVisualization((ArmaObject)(ListBoxObjects.SelectedItem));
-            else UpdateObjectVisualization((ArmaObject)null);
+            else UpdateObjectVisualization(null);
         }
 
         private void cbFilterGame_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (CBFilter.SelectedItem != null && cbFilterGame.SelectedItem != null)
                 UpdateObjectVisualization((ArmaObject)(ListBoxObjects.SelectedItem));
-            else UpdateObjectVisualization((ArmaObject)null);
+            else UpdateObjectVisualization(null);
         }
 
         private void UpdateObjectVisualization(ArmaObject selectedObject)
