@@ -544,7 +544,7 @@ namespace WorldTools
             // Tags F1..F8 are the Keys values 112..119, matching the numbers passed to AssignKey
             // by the f1..f8 handlers, so they must change together. The ninth item (remove) gets
             // 120. Every item is unchecked first, so a key no object holds any more shows as free.
-            int index = 112;
+            int index = (int)Keys.F1;
             foreach (ToolStripMenuItem menuItem in assignShortcutToolStripMenuItem.DropDownItems)
             {
                 menuItem.Checked = false;
@@ -573,42 +573,42 @@ namespace WorldTools
 
         private void f1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(112);
+            AssignKey((int)Keys.F1);
         }
 
         private void f2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(113);
+            AssignKey((int)Keys.F2);
         }
 
         private void f3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(114);
+            AssignKey((int)Keys.F3);
         }
 
         private void f4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(115);
+            AssignKey((int)Keys.F4);
         }
 
         private void f5ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(116);
+            AssignKey((int)Keys.F5);
         }
 
         private void f6ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(117);
+            AssignKey((int)Keys.F6);
         }
 
         private void f7ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(118);
+            AssignKey((int)Keys.F7);
         }
 
         private void f8ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AssignKey(119);
+            AssignKey((int)Keys.F8);
         }
 
         private void removeFunctionKeyToolStripMenuItem_Click(object sender, EventArgs e)
