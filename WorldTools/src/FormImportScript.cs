@@ -540,8 +540,8 @@ namespace WorldTools
                         file = new System.IO.StreamReader(ConstantsEnums.WorldToolsFolder + ConstantsEnums.WorldToolsTemplateUrl);
                         template = file.ReadToEnd().Trim();
                         file.Close();
-                        Regex r = new Regex(@"^(([a-zA-Z][0-9a-zA-Z+\-\.]*:)//[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)(#[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?$");
-                        if (r.IsMatch(template))
+                        Regex urlRegex = new Regex(@"^(([a-zA-Z][0-9a-zA-Z+\-\.]*:)//[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)(#[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?$");
+                        if (urlRegex.IsMatch(template))
                         {
                             configImportSixPath = template;
                         }

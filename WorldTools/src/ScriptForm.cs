@@ -18,13 +18,13 @@ namespace WorldTools
         private void ScriptForm_Load(object sender, EventArgs e)
         {
             CBFilter.Items.Add("ALL");
-            foreach (string i in Enum.GetNames(typeof(ConstantsEnums.ObjectCategory)))
-                CBFilter.Items.Add(i);
+            foreach (string categoryName in Enum.GetNames(typeof(ConstantsEnums.ObjectCategory)))
+                CBFilter.Items.Add(categoryName);
             CBFilter.SelectedItem = "ALL";
 
             cbFilterGame.Items.Add("ALL");
-            foreach (string i in Enum.GetNames(typeof(ConstantsEnums.TargetGame)))
-                cbFilterGame.Items.Add(i);
+            foreach (string gameName in Enum.GetNames(typeof(ConstantsEnums.TargetGame)))
+                cbFilterGame.Items.Add(gameName);
             cbFilterGame.SelectedIndex = cbFilterGame.Items.IndexOf("ALL");
 
             UpdateObjectVisualization(null);

@@ -33,13 +33,13 @@ namespace CodeEditor
         /// </summary>
         public void SetReader(string file)
         {
-            List<string> list = new List<string>();
+            List<string> escapedWords = new List<string>();
             foreach (string line in File.ReadAllLines(file))
             {
                 if (line.Trim().Length > 0)
-                    list.Add(Regex.Escape(line.Trim()));
+                    escapedWords.Add(Regex.Escape(line.Trim()));
             }
-            words = list.Count == 0 ? null : new Regex(@"\b(" + string.Join("|", list.ToArray()) + @")\b");
+            words = escapedWords.Count == 0 ? null : new Regex(@"\b(" + string.Join("|", escapedWords.ToArray()) + @")\b");
         }
 
         /// <summary>
