@@ -350,8 +350,7 @@ namespace WorldTools.BL
                     long xObjects = 0;
                     if (forestDef.RandomizeNumberOfObjects)
                     {
-                        int maxNumber = forestDef.MaxNumberOfObjects;
-                        if (maxNumber == 1)
+                        if (forestDef.MaxNumberOfObjects == 1)
                         {
                             numberOfObjects = 1;
                         }

@@ -102,15 +102,12 @@ namespace WorldTools.BL
         {
             try
             {
-                string returnObject = null;
                 MemoryStream memoryStream = new MemoryStream();
                 XmlSerializer xs = new XmlSerializer(typeof(WorldTools.BE.ObjectTranslations));
                 XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8);
                 xs.Serialize(xmlTextWriter, pObject);
                 memoryStream = ((MemoryStream)xmlTextWriter.BaseStream);
-                returnObject = CommonFunctions.UTF8ByteArrayToString(memoryStream.ToArray());
-
-                return returnObject;
+                return CommonFunctions.UTF8ByteArrayToString(memoryStream.ToArray());
             }
             catch (Exception ex)
             {

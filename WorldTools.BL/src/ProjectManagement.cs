@@ -45,9 +45,7 @@ namespace WorldTools.BL
         {
             try
             {
-                ArmaProject project = DeserializeProject(fileName);
-
-                return project;
+                return DeserializeProject(fileName);
             }
             catch (Exception ex)
             {
