@@ -21,19 +21,19 @@ namespace WorldTools.BL
 
         public ArmaObjects RescalePercentage(ArmaObjects armaObjects)
         {
-            decimal factor = 0;
+            decimal totalProbability = 0;
             decimal minRangeValue = 0;
 
             foreach (ArmaObject obj in armaObjects)
             {
                 if (obj.Probability != 0)
                 {
-                    factor += obj.Probability;
+                    totalProbability += obj.Probability;
                 }
             }
 
             #region Already OK
-            if (factor == 100)
+            if (totalProbability == 100)
             {
                 foreach (ArmaObject obj in armaObjects)
                 {
@@ -50,16 +50,16 @@ namespace WorldTools.BL
             #endregion
 
             #region Zero
-            if (factor == 0)
+            if (totalProbability == 0)
             {
                 return armaObjects;
             } 
             #endregion
 
             #region Greater than 100
-            if (factor > 100)
+            if (totalProbability > 100)
             {
-                decimal invertedFactor = Math.Round(factor / 100, 3);
+                decimal invertedFactor = Math.Round(totalProbability / 100, 3);
                 foreach (ArmaObject obj in armaObjects)
                 {
                     if (obj.Probability != 0)
@@ -96,9 +96,9 @@ namespace WorldTools.BL
             #endregion
 
             #region Less than 100
-            if (factor < 100)
+            if (totalProbability < 100)
             {
-                decimal invertedFactor = Math.Round(100 / factor, 3);
+                decimal invertedFactor = Math.Round(100 / totalProbability, 3);
                 foreach (ArmaObject obj in armaObjects)
                 {
                     if (obj.Probability != 0)
@@ -146,37 +146,37 @@ namespace WorldTools.BL
                 Random rnd = new Random(DateTime.Now.Millisecond + DateTime.Now.Minute + DateTime.Now.Hour + DateTime.Now.Second + DateTime.Now.Day + DateTime.Now.Month);
  
                 using Bitmap image = new Bitmap(forestImage.SatImage);
-                BitmapData BD = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+                BitmapData bitmapData = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
                 List<Color> removedColorDefinitions = new List<Color>();
 
                 unsafe
                 {
-                    byte* scan0 = (byte*)BD.Scan0.ToPointer();
-                    for (int y = 0; y < BD.Height; ++y)
+                    byte* scan0 = (byte*)bitmapData.Scan0.ToPointer();
+                    for (int y = 0; y < bitmapData.Height; ++y)
                     {
-                        for (int x = 0; x < BD.Width; ++x)
+                        for (int x = 0; x < bitmapData.Width; ++x)
                         {
                             byte blue = *scan0++;
                             byte green = *scan0++;
                             byte red = *scan0++;
                             byte alpha = *scan0++;
 
-                            Color tempColor = Color.FromArgb(alpha, red, green, blue);
+                            Color pixelColor = Color.FromArgb(alpha, red, green, blue);
 
-                            if (!removedColorDefinitions.Contains(tempColor))
+                            if (!removedColorDefinitions.Contains(pixelColor))
                             {
                                 if (color != null)
                                 {
                                     Color convertedColor;
                                     convertedColor = (Color)color;
-                                    if (color == null || !(convertedColor == tempColor))
+                                    if (color == null || !(convertedColor == pixelColor))
                                     {
-                                        removedColorDefinitions.Add(tempColor);
+                                        removedColorDefinitions.Add(pixelColor);
                                         continue;
                                     }
                                 }
-                                ForestDefinition forestDef = forestDefinitions.Find(f => f.PixelColor == tempColor);
+                                ForestDefinition forestDef = forestDefinitions.Find(f => f.PixelColor == pixelColor);
                                 if (forestDef != null && forestDef.Probability > 0 && forestDef.RelatedObjects.Count > 0)
                                 {
                                     try
@@ -218,22 +218,22 @@ namespace WorldTools.BL
                                                 {
                                                     if (obj.MinRangeOfProbability <= randomProbability && obj.MaxRangeOfProbability >= randomProbability)
                                                     {
-                                                        Coordinate tempObj = new Coordinate(Guid.NewGuid());
-                                                        tempObj.ObjectUniqueIdentifier = obj.ItemUniqueIdentifier;
-                                                        tempObj.ObjectType = obj.ItemTypeName;
-                                                        tempObj.X = rnd.Next(minX, maxX) + rnd.NextDouble();
-                                                        if (tempObj.X > maxX)
-                                                            tempObj.X = maxX;
-                                                        tempObj.Y = rnd.Next(minY, maxY) + rnd.NextDouble();
-                                                        if (tempObj.Y > maxY)
-                                                            tempObj.Y = maxY;
-                                                        tempObj.Y = forestImage.WorldSize - tempObj.Y;
-                                                        if (tempObj.Y < 0)
-                                                            tempObj.Y = 0;
-                                                        if (tempObj.Y > forestImage.WorldSize)
-                                                            tempObj.Y = forestImage.WorldSize;
-                                                        tempObj.Orientation = rnd.Next(-180, 181);
-                                                        objects.Add(tempObj);
+                                                        Coordinate coordinate = new Coordinate(Guid.NewGuid());
+                                                        coordinate.ObjectUniqueIdentifier = obj.ItemUniqueIdentifier;
+                                                        coordinate.ObjectType = obj.ItemTypeName;
+                                                        coordinate.X = rnd.Next(minX, maxX) + rnd.NextDouble();
+                                                        if (coordinate.X > maxX)
+                                                            coordinate.X = maxX;
+                                                        coordinate.Y = rnd.Next(minY, maxY) + rnd.NextDouble();
+                                                        if (coordinate.Y > maxY)
+                                                            coordinate.Y = maxY;
+                                                        coordinate.Y = forestImage.WorldSize - coordinate.Y;
+                                                        if (coordinate.Y < 0)
+                                                            coordinate.Y = 0;
+                                                        if (coordinate.Y > forestImage.WorldSize)
+                                                            coordinate.Y = forestImage.WorldSize;
+                                                        coordinate.Orientation = rnd.Next(-180, 181);
+                                                        objects.Add(coordinate);
                                                         break;
                                                     }
                                                 }
@@ -247,16 +247,16 @@ namespace WorldTools.BL
                                 }
                                 else
                                 {
-                                    removedColorDefinitions.Add(tempColor);
+                                    removedColorDefinitions.Add(pixelColor);
                                 }
                             }
                         }
 
-                        scan0 += BD.Stride - (BD.Width * 4);
+                        scan0 += bitmapData.Stride - (bitmapData.Width * 4);
                     }
                 }
 
-                image.UnlockBits(BD);
+                image.UnlockBits(bitmapData);
             }
             catch (Exception ex)
             {
@@ -322,10 +322,10 @@ namespace WorldTools.BL
                     g = Math.Pow((Convert.ToDouble(forestDefinition.PixelColor.G) - inputDefinition.PixelColor.G), 2.0);
                     b = Math.Pow((Convert.ToDouble(forestDefinition.PixelColor.B) - inputDefinition.PixelColor.B), 2.0);
 
-                    double temp = Math.Sqrt(b + g + r);
-                    if (temp != 0 && temp < closestMatch)
+                    double distance = Math.Sqrt(b + g + r);
+                    if (distance != 0 && distance < closestMatch)
                     {
-                        closestMatch = temp;
+                        closestMatch = distance;
                         forestDefinition.RelatedObjects = (ArmaObjects)inputDefinition.RelatedObjects.Clone();
                         forestDefinition.Probability = inputDefinition.Probability;
                     }
@@ -347,7 +347,7 @@ namespace WorldTools.BL
                 foreach (ForestDefinition forestDef in forestDefinitions)
                 {
                     int numberOfObjects = 1;
-                    long xObjects = 0;
+                    long definitionObjects = 0;
                     if (forestDef.RandomizeNumberOfObjects)
                     {
                         if (forestDef.MaxNumberOfObjects == 1)
@@ -363,18 +363,18 @@ namespace WorldTools.BL
                     {
                         numberOfObjects = forestDef.MaxNumberOfObjects;
                     }
-                    xObjects = (long)(forestDef.PixelCount * (forestDef.Probability / 100) * numberOfObjects);
-                    totalObjects += xObjects;
+                    definitionObjects = (long)(forestDef.PixelCount * (forestDef.Probability / 100) * numberOfObjects);
+                    totalObjects += definitionObjects;
                     foreach (ArmaObject obj in forestDef.RelatedObjects)
                     {
-                        long tempObjects = 0;
-                        tempObjects = (long)(xObjects * ((double)obj.Probability / 100));
+                        long objectCount = 0;
+                        objectCount = (long)(definitionObjects * ((double)obj.Probability / 100));
                         bool foundObj = false;
                         foreach (ObjectSummary objSummary in objSummaries)
                         {
                             if (objSummary.ObjectType == obj.ItemTypeName)
                             {
-                                objSummary.ObjectCount += tempObjects;
+                                objSummary.ObjectCount += objectCount;
                                 foundObj = true;
                                 break;
                             }
@@ -384,7 +384,7 @@ namespace WorldTools.BL
                         {
                             ObjectSummary objSummary = new ObjectSummary();
                             objSummary.ObjectType = obj.ItemTypeName;
-                            objSummary.ObjectCount = tempObjects;
+                            objSummary.ObjectCount = objectCount;
                             objSummaries.Add(objSummary);
                         }
                     }

@@ -97,13 +97,13 @@ namespace WorldTools.BL
             try
             {
                 StreamReader reader = File.OpenText(fileName);
-                String objectsFromFile = reader.ReadLine();
+                String projectFromFile = reader.ReadLine();
 
                 reader.Close();
 
-                ArmaProject objects = (ArmaProject)DeserializeOldProject(objectsFromFile);
-                objects.FileName =  fileName;
-                return objects;
+                ArmaProject project = (ArmaProject)DeserializeOldProject(projectFromFile);
+                project.FileName =  fileName;
+                return project;
             }
             catch (Exception ex)
             {
