@@ -49,18 +49,18 @@ namespace WorldTools.BE
         {
             try
             {
-                string[] converter = value.Split(';');
+                string[] parts = value.Split(';');
                 // A fresh identifier is assigned on every import, even if parsing then fails.
                 coordinateIdentifier = Guid.NewGuid();
-                this.ObjectType = converter[0].Replace("\"", "");  // Strip ""
+                this.ObjectType = parts[0].Replace("\"", "");  // Strip ""
                 // Convert delimiters if necessary
                 if (Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator == ".")
                 {
                     // Change , to . delimiter
-                    converter[1] = converter[1].Replace(',', '.');
-                    converter[2] = converter[2].Replace(',', '.');
-                    converter[3] = converter[3].Replace(',', '.');
-                    converter[4] = converter[4].Replace(',', '.');
+                    parts[1] = parts[1].Replace(',', '.');
+                    parts[2] = parts[2].Replace(',', '.');
+                    parts[3] = parts[3].Replace(',', '.');
+                    parts[4] = parts[4].Replace(',', '.');
                 }
 
                 // Runs after the dot branch, and the two separators are exclusive, so at most one
@@ -68,18 +68,18 @@ namespace WorldTools.BE
                 if (Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
                 {
                     // Change . to , delimiter
-                    converter[1] = converter[1].Replace('.', ',');
-                    converter[2] = converter[2].Replace('.', ',');
-                    converter[3] = converter[3].Replace('.', ',');
-                    converter[4] = converter[4].Replace('.', ',');                    
+                    parts[1] = parts[1].Replace('.', ',');
+                    parts[2] = parts[2].Replace('.', ',');
+                    parts[3] = parts[3].Replace('.', ',');
+                    parts[4] = parts[4].Replace('.', ',');                    
                 }
 
                 // Parsed under the current culture, hence the separator rewrite above. Each setter
                 // rounds to three decimals.
-                this.X = Double.Parse(converter[1]);
-                this.Y = Double.Parse(converter[2]);
-                this.RelativeHeight = Double.Parse(converter[3]);
-                this.Direction = Double.Parse(converter[4]);
+                this.X = Double.Parse(parts[1]);
+                this.Y = Double.Parse(parts[2]);
+                this.RelativeHeight = Double.Parse(parts[3]);
+                this.Direction = Double.Parse(parts[4]);
                 // The imported direction already includes orientation, so orientation is zeroed to
                 // avoid applying it twice on export.
                 this.Orientation = 0.0; // Reset after correction takes place

@@ -76,9 +76,9 @@ namespace WorldTools.Common
             return new UTF8Encoding().GetBytes(text);
         }
 
-        public static string UTF8ByteArrayToString(byte[] characters)
+        public static string UTF8ByteArrayToString(byte[] bytes)
         {
-            return new UTF8Encoding().GetString(characters);
+            return new UTF8Encoding().GetString(bytes);
         }
     }
 }
