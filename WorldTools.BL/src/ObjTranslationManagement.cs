@@ -70,12 +70,12 @@ namespace WorldTools.BL
                 }
             }
 
-            SaveTemplateObjects(ConstantsEnums.WorldToolsFolder + ConstantsEnums.WorldToolsTranslations, translatedObjects);
+            SaveObjectTranslations(ConstantsEnums.WorldToolsFolder + ConstantsEnums.WorldToolsTranslations, translatedObjects);
 
             return translatedObjects;
         }
 
-        public void SaveTemplateObjects(String fileName, ObjectTranslations objectTranslations)
+        public void SaveObjectTranslations(String fileName, ObjectTranslations objectTranslations)
         {
             try
             {

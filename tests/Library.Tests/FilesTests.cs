@@ -58,12 +58,12 @@ namespace Library.Tests
             var objects = new ObjectsManagement();
             var translations = new ObjTranslationManagement();
             objects.SaveTemplateObjects(objectsFile, new ArmaObjects { ForestTests.Obj("wall", 0) }, true);
-            translations.SaveTemplateObjects(translationsFile, new ObjectTranslations { new ObjectTranslation { ObjectName = "wall" } });
+            translations.SaveObjectTranslations(translationsFile, new ObjectTranslations { new ObjectTranslation { ObjectName = "wall" } });
             var broken = ForestTests.Obj("fence", 0);
             broken.Description = "\ud800";
 
             Assert.Throws<InvalidOperationException>(() => objects.SaveTemplateObjects(objectsFile, new ArmaObjects { broken }, true));
-            Assert.Throws<InvalidOperationException>(() => translations.SaveTemplateObjects(translationsFile, new ObjectTranslations { new ObjectTranslation { ObjectName = "\ud800" } }));
+            Assert.Throws<InvalidOperationException>(() => translations.SaveObjectTranslations(translationsFile, new ObjectTranslations { new ObjectTranslation { ObjectName = "\ud800" } }));
 
             Assert.Equal("wall", Assert.Single(objects.LoadArmaObjectsFromFile(objectsFile, true)).ItemTypeName);
             Assert.Equal("wall", Assert.Single(translations.LoadObjectTranslations(translationsFile)).ObjectName);
