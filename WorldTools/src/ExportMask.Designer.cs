@@ -83,7 +83,7 @@ namespace WorldTools
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ExportMask";
             this.Text = "Object mask";
-            this.Load += new System.EventHandler(this.Summary_Load);
+            this.Load += new System.EventHandler(this.ExportMask_Load);
             this.ResumeLayout(false);
 
         }

@@ -19,7 +19,7 @@ namespace WorldTools
             InitializeComponent();
         }
 
-        private void Summary_Load(object sender, EventArgs e)
+        private void ExportMask_Load(object sender, EventArgs e)
         {
             // Rebuilt on every load so the groups never gather duplicates.
             objectSummaries = new ObjectSummaries();
@@ -29,17 +29,17 @@ namespace WorldTools
                 listBoxResults.Items.Clear();
                 try
                 {
-                    foreach (Coordinate current in ProjectInformations.Project.ForestCoordinates)
+                    foreach (Coordinate coordinate in ProjectInformations.Project.ForestCoordinates)
                     {
                         // There is one summary per distinct ObjectType; the first coordinate of a
                         // type creates it.
-                        this.objectSummaries.AddCoordinate(current);
+                        this.objectSummaries.AddCoordinate(coordinate);
                     }
 
                     // The items are ObjectType strings, and ExportImage casts the checked items
                     // back to string.
-                    foreach (ObjectSummary current2 in objectSummaries)
-                        listBoxResults.Items.Add(current2.ObjectType);
+                    foreach (ObjectSummary summary in objectSummaries)
+                        listBoxResults.Items.Add(summary.ObjectType);
                 }
                 catch(Exception ex)
                 {
