@@ -800,16 +800,16 @@ namespace WorldTools
             {
                 if (treeView.SelectedNode.Tag is ForestDefinition)
                 {
-                    var openFile = new SaveFileDialog {AddExtension = true, DefaultExt = "fgt"};
-                    openFile.Filter = 
+                    var saveFile = new SaveFileDialog {AddExtension = true, DefaultExt = "fgt"};
+                    saveFile.Filter = 
                         "World Tools object template file|*.fgt|All files|*.*";
 
-                    if (openFile.ShowDialog() == DialogResult.OK)
+                    if (saveFile.ShowDialog() == DialogResult.OK)
                     {
                         try
                         {
                             var objectsMgmt = new ObjectsManagement();
-                            objectsMgmt.SaveTemplateObjects(openFile.FileName, ((ForestDefinition)treeView.SelectedNode.Tag).RelatedObjects, false);
+                            objectsMgmt.SaveTemplateObjects(saveFile.FileName, ((ForestDefinition)treeView.SelectedNode.Tag).RelatedObjects, false);
                         }
                         catch (Exception e1)
                         {
@@ -981,9 +981,9 @@ namespace WorldTools
                 paintGraphics = Graphics.FromImage(canvas);
 				// Rebuilt from RGB only, so the swatch is opaque whatever the alpha of the pixel
 				// colour.
-				var c = Color.FromArgb(color.R, color.G, color.B);
+				var opaqueColor = Color.FromArgb(color.R, color.G, color.B);
                 // Clear with background color
-                paintGraphics.Clear(c);
+                paintGraphics.Clear(opaqueColor);
 
                 // Draw a border on
                 Pen borderPen = new Pen(Color.Black);
@@ -1017,8 +1017,8 @@ namespace WorldTools
 
                 foreach (var coord in ProjectInformations.Project.ForestCoordinates)
                 {
-                    var greenBrush = new SolidBrush(Color.White);
-					graph.FillRectangle(greenBrush, ((float)coord.X / ProjectInformations.Project.ForestImage.MapMultiplier) * trackBar1.Value, (ProjectInformations.Project.ForestImage.DrawingAreaSize.Width - ((float)coord.Y / ProjectInformations.Project.ForestImage.MapMultiplier)) * trackBar1.Value, 1, 1);
+                    var whiteBrush = new SolidBrush(Color.White);
+					graph.FillRectangle(whiteBrush, ((float)coord.X / ProjectInformations.Project.ForestImage.MapMultiplier) * trackBar1.Value, (ProjectInformations.Project.ForestImage.DrawingAreaSize.Width - ((float)coord.Y / ProjectInformations.Project.ForestImage.MapMultiplier)) * trackBar1.Value, 1, 1);
                 }
             }
             catch (Exception ex)
