@@ -622,8 +622,8 @@ namespace WorldTools
 				var menuItemRescale = defNode.ContextMenu.MenuItems.Add("Rescale percentages to 100%");
 				menuItemRescale.Click += new EventHandler(MnuRescaleClick);
 
-				var menuItemExportSingle = defNode.ContextMenu.MenuItems.Add("Generate this color only");
-				menuItemExportSingle.Click += new EventHandler(MnuExportSingleColor);
+				var menuItemGenerateSingle = defNode.ContextMenu.MenuItems.Add("Generate this color only");
+				menuItemGenerateSingle.Click += new EventHandler(MnuGenerateSingleColor);
 
 				var menuItemExportList = defNode.ContextMenu.MenuItems.Add("Export color objects");
 				menuItemExportList.Click += new EventHandler(MnuExportObjectList);
@@ -642,7 +642,7 @@ namespace WorldTools
 					menuItemClearAll.Enabled = true;
 					menuItemRescale.Enabled = true;
 					menuItemExportList.Enabled = true;
-					menuItemExportSingle.Enabled = true;
+					menuItemGenerateSingle.Enabled = true;
 				}
 				else
 				{
@@ -651,7 +651,7 @@ namespace WorldTools
 					menuItemClearAll.Enabled = false;
 					menuItemRescale.Enabled = false;
 					menuItemExportList.Enabled = false;
-					menuItemExportSingle.Enabled = false;
+					menuItemGenerateSingle.Enabled = false;
 				}
 
 				// Paste is enabled only after a copy. These menus are built only here, so copying
@@ -751,7 +751,7 @@ namespace WorldTools
             }
         }
 
-        private void MnuExportSingleColor(object sender, EventArgs e)
+        private void MnuGenerateSingleColor(object sender, EventArgs e)
         {
             if (treeView.SelectedNode == null)
                 return;

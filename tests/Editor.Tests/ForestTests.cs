@@ -125,7 +125,7 @@ namespace Editor.Tests
 
                 main.GetInstanceByName("Summary").Close();
                 Select(Color.Red);
-                Ui.Call(forest, "MnuExportSingleColor", null, EventArgs.Empty);
+                Ui.Call(forest, "MnuGenerateSingleColor", null, EventArgs.Empty);
                 Assert.Equal(new[] { "rock: 2" }, SummaryLines());
             }
         }
