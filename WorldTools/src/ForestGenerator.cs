@@ -538,7 +538,7 @@ namespace WorldTools
 
             try
             {
-				TotalPixels = (long)(ProjectInformations.Project.ForestImage.SatImageSize.Width * ProjectInformations.Project.ForestImage.SatImageSize.Height);
+				TotalPixels = ProjectInformations.Project.ForestImage.SatImageSize.Width * ProjectInformations.Project.ForestImage.SatImageSize.Height;
             }
             catch
             { }
