@@ -713,7 +713,7 @@ namespace WorldTools
 
         private void PanelColor_Click(object sender, EventArgs e)
         {
-            var pc = new ColorDialog
+            var colorDialog = new ColorDialog
             {
                 Color = PanelColor.BackColor,
                 AllowFullOpen = true,
@@ -721,11 +721,11 @@ namespace WorldTools
             };
 
             // The colour is changed only when the user confirms. Cancel keeps the current colour.
-            if (pc.ShowDialog() == DialogResult.OK)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
-                PanelColor.BackColor = pc.Color;
+                PanelColor.BackColor = colorDialog.Color;
             }
-            pc.Dispose();
+            colorDialog.Dispose();
 
         }
 
